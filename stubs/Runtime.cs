@@ -47,6 +47,7 @@ namespace GeneXus.Application
       string GetMessage(string text, string lang);
       void WriteHtmlText(string text);
       Dictionary<string, string> HiddenFields { get; }
+      msglist Messages { get; }
       string Redirected { get; set; }
    }
 
@@ -60,6 +61,7 @@ namespace GeneXus.Application
       public LocalUtil localUtil { get; } = new LocalUtil();
       public HttpContext HttpContext { get; private set; }
       public Dictionary<string, string> HiddenFields { get; } = new Dictionary<string, string>();
+      public msglist Messages { get; } = new msglist();
       public string Redirected { get; set; }
       public IGxDataStore GetDataStore(string name)
       {
@@ -134,7 +136,7 @@ namespace GeneXus.Procedure
 
 namespace GeneXus.Utils
 {
-   public class msglist : List<string> { }
+   public class msglist : List<string> { public void addItem(string text) { Add(text); } }
 
    public static class StringUtil
    {

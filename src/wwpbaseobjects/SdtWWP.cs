@@ -41,3 +41,16 @@ namespace GeneXus.Programs.wwpbaseobjects {
       public string gxTpr_Valueto { get; set; } = "";
    }
 }
+namespace GeneXus.Programs.wwpbaseobjects {
+   /// <summary>
+   /// Tells a transaction where to return: the caller's address, kept in the session.
+   /// </summary>
+   public class SdtWWPTransactionContext : GxUserType
+   {
+      public SdtWWPTransactionContext( ) { }
+      public SdtWWPTransactionContext( IGxContext context ) : base(context) { }
+      public string gxTpr_Callerobject { get; set; } = "";
+      public string gxTpr_Callerurl { get; set; } = "";
+      public string gxTpr_Transactionname { get; set; } = "";
+   }
+}
