@@ -110,6 +110,9 @@ namespace GeneXus.Programs {
          S142 ();
          /* Execute user subroutine: 'INITIALIZECOLUMNSELECTOR' */
          S132 ();
+         GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item4 = AV43ManageFiltersData;
+         new GeneXus.Programs.wwpbaseobjects.loadmanagefiltersstate(context ).execute( "EmpresaFilialWWFilters", out  GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item4) ;
+         AV43ManageFiltersData = GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item4;
          AV83GridCurrentPage = subGrid_fnc_Currentpage( );
          AV84GridPageCount = subGrid_fnc_Pagecount( );
       }
@@ -160,6 +163,104 @@ namespace GeneXus.Programs {
          subgrid_firstpage( ) ;
       }
 
+      protected void E141X2( )
+      {
+         /* Ddo_grid_Onoptionclicked Routine */
+         if ( ( StringUtil.StrCmp(Ddo_grid_Activeeventkey, "<#OrderASC#>") == 0 ) || ( StringUtil.StrCmp(Ddo_grid_Activeeventkey, "<#OrderDSC#>") == 0 ) )
+         {
+            AV13OrderedBy = (short)(NumberUtil.Val( Ddo_grid_Selectedvalue_get, "."));
+            AV14OrderedDsc = ((StringUtil.StrCmp(Ddo_grid_Activeeventkey, "<#OrderDSC#>")==0) ? true : false);
+            subgrid_firstpage( ) ;
+         }
+         else if ( StringUtil.StrCmp(Ddo_grid_Activeeventkey, "<#Filter#>") == 0 )
+         {
+            switch ( Ddo_grid_Selectedcolumn )
+            {
+               case "EmpresaFilialCod" : AV46TFEmpresaFilialCod = Ddo_grid_Filteredtext_get; AV47TFEmpresaFilialCod_Sel = Ddo_grid_Selectedvalue_get; break;
+               case "EmpresaEmpresa" : AV50TFEmpresaEmpresa_SelsJson = Ddo_grid_Selectedvalue_get; AV51TFEmpresaEmpresa_Sels.FromJSonString(AV50TFEmpresaEmpresa_SelsJson, null); break;
+               case "EmpresaFilialNome" : AV54TFEmpresaFilialNome = Ddo_grid_Filteredtext_get; AV55TFEmpresaFilialNome_Sel = Ddo_grid_Selectedvalue_get; break;
+               case "EmpresaFilialCidade" : AV58TFEmpresaFilialCidade = Ddo_grid_Filteredtext_get; AV59TFEmpresaFilialCidade_Sel = Ddo_grid_Selectedvalue_get; break;
+               case "EmpresaFilialUrl" : AV62TFEmpresaFilialUrl = Ddo_grid_Filteredtext_get; AV63TFEmpresaFilialUrl_Sel = Ddo_grid_Selectedvalue_get; break;
+               case "EmpresaFilialHost" : AV66TFEmpresaFilialHost = Ddo_grid_Filteredtext_get; AV67TFEmpresaFilialHost_Sel = Ddo_grid_Selectedvalue_get; break;
+               case "EmpresaFiliaPort" :
+                  AV70TFEmpresaFiliaPort = (int)(NumberUtil.Val( Ddo_grid_Filteredtext_get, "."));
+                  AV71TFEmpresaFiliaPort_To = (int)(NumberUtil.Val( Ddo_grid_Filteredtextto_get, "."));
+                  break;
+               case "EmpresaFilialBaseUrl" : AV74TFEmpresaFilialBaseUrl = Ddo_grid_Filteredtext_get; AV75TFEmpresaFilialBaseUrl_Sel = Ddo_grid_Selectedvalue_get; break;
+               case "EmpresaFilialTelegram" : AV78TFEmpresaFilialTelegram = Ddo_grid_Filteredtext_get; AV79TFEmpresaFilialTelegram_Sel = Ddo_grid_Selectedvalue_get; break;
+            }
+            subgrid_firstpage( ) ;
+         }
+      }
+
+      protected void E151X2( )
+      {
+         /* Ddo_gridcolumnsselector_Oncolumnschanged Routine */
+         AV19ColumnsSelectorXML = Ddo_gridcolumnsselector_Columnsselectorvalues;
+         AV31ColumnsSelector.FromJSonString(AV19ColumnsSelectorXML, null);
+         new GeneXus.Programs.wwpbaseobjects.savecolumnsselectorstate(context ).execute( "EmpresaFilialWWColumnsSelector", (String.IsNullOrEmpty(StringUtil.RTrim( AV19ColumnsSelectorXML)) ? "" : AV31ColumnsSelector.ToXml("WWPColumnsSelector", "PelneTra"))) ;
+      }
+
+      protected void E161X2( )
+      {
+         /* 'DoInsert' Routine */
+         AV9TrnContext = new SdtWWPTransactionContext(context);
+         AV9TrnContext.gxTpr_Callerobject = AV94Pgmname;
+         AV9TrnContext.gxTpr_Callerurl = "empresafilialww.aspx";
+         AV9TrnContext.gxTpr_Transactionname = "EmpresaFilial";
+         AV38Session.Set("TrnContext", AV9TrnContext.ToXml("WWPTransactionContext", "PelneTra"));
+         CallWebObject(formatLink("empresafilial.aspx", new string[] {"INS", ""}) );
+      }
+
+      protected void E111X2( )
+      {
+         /* Ddo_managefilters_Onoptionclicked Routine */
+         if ( StringUtil.StrCmp(Ddo_managefilters_Activeeventkey, "<#Clean#>") == 0 )
+         {
+            /* Execute user subroutine: 'CLEANFILTERS' */
+            S152 ();
+            /* Execute user subroutine: 'SAVEGRIDSTATE' */
+            S142 ();
+            subgrid_firstpage( ) ;
+         }
+         else if ( StringUtil.StrCmp(Ddo_managefilters_Activeeventkey, "<#Save#>") == 0 )
+         {
+            /* Execute user subroutine: 'SAVEGRIDSTATE' */
+            S142 ();
+            CallWebObject(formatLink("wwpbaseobjects.savefilteras.aspx", new string[] {"EmpresaFilialWWFilters", AV94Pgmname+"GridState", "empresafilialww.aspx"}) );
+         }
+         else
+         {
+            GXt_char5 = AV40ManageFiltersXml;
+            new GeneXus.Programs.wwpbaseobjects.getfilterbyname(context ).execute( "EmpresaFilialWWFilters", Ddo_managefilters_Activeeventkey, out  GXt_char5) ;
+            AV40ManageFiltersXml = GXt_char5;
+            if ( String.IsNullOrEmpty(StringUtil.RTrim( AV40ManageFiltersXml)) )
+            {
+               GX_msglist.addItem("O filtro selecionado não existe mais.");
+            }
+            else
+            {
+               /* Execute user subroutine: 'CLEANFILTERS' */
+               S152 ();
+               new GeneXus.Programs.wwpbaseobjects.savegridstate(context ).execute( AV94Pgmname+"GridState", AV40ManageFiltersXml) ;
+               /* Execute user subroutine: 'LOADGRIDSTATE' */
+               S122 ();
+               subgrid_firstpage( ) ;
+            }
+         }
+      }
+
+      protected void S152( )
+      {
+         /* 'CLEANFILTERS' Routine */
+         AV16FilterFullText = "";
+         AV46TFEmpresaFilialCod = ""; AV47TFEmpresaFilialCod_Sel = ""; AV51TFEmpresaEmpresa_Sels.Clear(); AV50TFEmpresaEmpresa_SelsJson = "";
+         AV54TFEmpresaFilialNome = ""; AV55TFEmpresaFilialNome_Sel = ""; AV58TFEmpresaFilialCidade = ""; AV59TFEmpresaFilialCidade_Sel = "";
+         AV62TFEmpresaFilialUrl = ""; AV63TFEmpresaFilialUrl_Sel = ""; AV66TFEmpresaFilialHost = ""; AV67TFEmpresaFilialHost_Sel = "";
+         AV70TFEmpresaFiliaPort = 0; AV71TFEmpresaFiliaPort_To = 0; AV74TFEmpresaFilialBaseUrl = ""; AV75TFEmpresaFilialBaseUrl_Sel = "";
+         AV78TFEmpresaFilialTelegram = ""; AV79TFEmpresaFilialTelegram_Sel = "";
+      }
+
       protected void S122( )
       {
          /* 'LOADGRIDSTATE' Routine */
@@ -176,12 +277,8 @@ namespace GeneXus.Programs {
             AV13OrderedBy = AV11GridState.gxTpr_Orderedby;
             AV14OrderedDsc = AV11GridState.gxTpr_Ordereddsc;
          }
-         AV16FilterFullText = "";
-         AV46TFEmpresaFilialCod = ""; AV47TFEmpresaFilialCod_Sel = ""; AV51TFEmpresaEmpresa_Sels.Clear(); AV50TFEmpresaEmpresa_SelsJson = "";
-         AV54TFEmpresaFilialNome = ""; AV55TFEmpresaFilialNome_Sel = ""; AV58TFEmpresaFilialCidade = ""; AV59TFEmpresaFilialCidade_Sel = "";
-         AV62TFEmpresaFilialUrl = ""; AV63TFEmpresaFilialUrl_Sel = ""; AV66TFEmpresaFilialHost = ""; AV67TFEmpresaFilialHost_Sel = "";
-         AV70TFEmpresaFiliaPort = 0; AV71TFEmpresaFiliaPort_To = 0; AV74TFEmpresaFilialBaseUrl = ""; AV75TFEmpresaFilialBaseUrl_Sel = "";
-         AV78TFEmpresaFilialTelegram = ""; AV79TFEmpresaFilialTelegram_Sel = "";
+         /* Execute user subroutine: 'CLEANFILTERS' */
+         S152 ();
          foreach ( SdtWWPGridState_FilterValue AV12GridStateFilterValue in AV11GridState.gxTpr_Filtervalues )
          {
             string v = AV12GridStateFilterValue.gxTpr_Value;

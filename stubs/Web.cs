@@ -63,7 +63,7 @@ namespace GeneXus.Http
       {
          string ev = cgiGet("_EventName");
          if (!events.ContainsKey(ev)) return;
-         fillParms("REFRESH");
+         if (events.ContainsKey("REFRESH")) fillParms("REFRESH");
          if (ev != "REFRESH") fillParms(ev);
          string handler = Regex.Match(events[ev], "handler:'(\\w+)'").Groups[1].Value;
          if (handler != "Refresh") GetType().GetMethod(handler, All).Invoke(this, null);

@@ -10,6 +10,7 @@ class Browser
 {
    public HttpClient Client;
    public string Html = "";
+   public string Text => WebUtility.HtmlDecode(Html);
    public HttpResponseMessage Response;
    public Browser()
    {
