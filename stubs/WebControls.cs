@@ -65,6 +65,8 @@ namespace GeneXus.WebControls
    {
       Dictionary<string, string> p = new Dictionary<string, string>();
       public void SetProperty(string name, object value) { p[name] = Convert.ToString(value is bool b ? (b ? "true" : "false") : value); }
+      // The new-window opener opens its Target when this request called it.
+      public void OpenWindow() { SetProperty("Open", "true"); }
       string P(string name) { return p.TryGetValue(name, out var v) ? v : ""; }
       static string H(string s) { return HttpUtility.HtmlAttributeEncode(s); }
       static string Js(string s) { return HttpUtility.JavaScriptStringEncode(s); }
