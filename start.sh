@@ -32,9 +32,13 @@ http {
 }
 CONF
 export MONO_IOMAP=all
-trap 'kill $(jobs -p) 2>/dev/null' EXIT
-fastcgi-mono-server4 /applications=/:$PWD /socket=tcp:127.0.0.1:$FCGI /logfile=$RUN/fastcgi.log /loglevels=Error > "$RUN/fastcgi.out" 2>&1 &
-nginx -c "$RUN/nginx.conf" &
+# Each server in its own session, so that stopping one signals no one else.
+setsid fastcgi-mono-server4 /applications=/:$PWD /socket=tcp:127.0.0.1:$FCGI /logfile=$RUN/fastcgi.log /loglevels=Error > "$RUN/fastcgi.out" 2>&1 &
+FPID=$!
+setsid nginx -c "$RUN/nginx.conf" &
+NPID=$!
+trap 'kill $FPID $NPID 2>/dev/null' EXIT
+trap 'exit 0' TERM INT
 until curl -s -o /dev/null "http://127.0.0.1:$PORT/empresafilialww.aspx"; do sleep 1; done
 echo "Serving http://127.0.0.1:$PORT/empresafilialww.aspx"
 wait
