@@ -161,7 +161,7 @@ namespace GeneXus.Programs {
       protected void WB2Y0( )
       {
          int nEnabled = ((StringUtil.StrCmp(Gx_mode, "DLT") == 0) ? 0 : 1);
-         RenderHtmlOpenForm(formatLink("empresafilial.aspx", new string[] {Gx_mode, AV7EmpresaFilialCod}));
+         RenderHtmlOpenForm(formatLink("empresafilial.aspx", new string[] {Gx_mode, AV7EmpresaFilialCod}), "ENTER");
          context.WriteHtmlText( "<h1>Filial</h1><table>") ;
          gx_edit( "Filial Cod", "EMPRESAFILIALCOD", A3EmpresaFilialCod, 10, ((StringUtil.StrCmp(Gx_mode, "INS") == 0) ? 1 : 0)) ;
          context.WriteHtmlText( "<tr><td><label for=\"EMPRESAEMPRESA\">Empresa</label></td><td><select name=\"EMPRESAEMPRESA\" id=\"EMPRESAEMPRESA\""+((nEnabled==0) ? " disabled" : "")+">") ;

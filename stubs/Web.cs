@@ -87,13 +87,14 @@ namespace GeneXus.Http
          }
       }
 
-      protected void RenderHtmlOpenForm(string action)
+      // Enter in a field posts the default event: the page's refresh, or a form's confirm.
+      protected void RenderHtmlOpenForm(string action, string defaultEvent = "REFRESH")
       {
          context.WriteHtmlText("<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>" + HttpUtility.HtmlEncode(Form.Caption) + "</title>"
             + "<style>body{font-family:sans-serif}table.Grid td,table.Grid th{border:1px solid #ccc;padding:2px 6px}.gxmsg{color:#a00}</style>"
             + "<script>function gx(e,f){var m=document.forms[0];m._EventName.value=e;for(var k in f){var i=m.elements[k];"
             + "if(!i){i=document.createElement('input');i.type='hidden';i.name=k;m.appendChild(i);}i.value=f[k];}m.submit();}</script>"
-            + "</head><body><form method=\"post\" action=\"" + action + "\" name=\"MAINFORM\" onsubmit=\"if(!this._EventName.value)this._EventName.value='REFRESH'\">"
+            + "</head><body><form method=\"post\" action=\"" + action + "\" name=\"MAINFORM\" onsubmit=\"if(!this._EventName.value)this._EventName.value='" + defaultEvent + "'\">"
             + "<input type=\"hidden\" name=\"_EventName\" value=\"\">");
          foreach (string msg in context.Messages) context.WriteHtmlText("<div class=\"gxmsg\">" + HttpUtility.HtmlEncode(msg) + "</div>");
       }

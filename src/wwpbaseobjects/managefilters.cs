@@ -79,7 +79,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
          dispatchEvent();
          if ( context.Redirected == null )
          {
-            RenderHtmlOpenForm(formatLink("wwpbaseobjects.savefilteras.aspx", new string[] {AV8UserKey, AV9GridStateKey, AV10ReturnUrl}));
+            RenderHtmlOpenForm(formatLink("wwpbaseobjects.savefilteras.aspx", new string[] {AV8UserKey, AV9GridStateKey, AV10ReturnUrl}), "\\'ENTER\\'");
             context.WriteHtmlText( "<h1>Salvar filtro como</h1><label>Nome <input type=\"text\" name=\"vFILTERNAME\" value=\""+System.Web.HttpUtility.HtmlAttributeEncode(AV11FilterName)+"\"></label> ") ;
             context.WriteHtmlText( "<button type=\"button\" onclick=\"gx('\\'ENTER\\'',{})\">Confirmar</button> <a href=\""+AV10ReturnUrl+"\">Cancelar</a>") ;
             RenderHtmlCloseForm( ) ;
