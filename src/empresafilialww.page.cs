@@ -315,14 +315,7 @@ namespace GeneXus.Programs {
       protected void S142( )
       {
          /* 'SAVEGRIDSTATE' Routine */
-         if ( StringUtil.StrCmp(AV38Session.Get(AV94Pgmname+"GridState"), "") == 0 )
-         {
-            AV11GridState.FromXml(new GeneXus.Programs.wwpbaseobjects.loadgridstate(context).executeUdp( AV94Pgmname+"GridState"), null, "WWPGridState", "PelneTra");
-         }
-         else
-         {
-            AV11GridState.FromXml(AV38Session.Get(AV94Pgmname+"GridState"), null, "WWPGridState", "PelneTra");
-         }
+         // Order and filters are all the grid state holds, so it is written anew, not read first.
          AV11GridState.gxTpr_Orderedby = AV13OrderedBy;
          AV11GridState.gxTpr_Ordereddsc = AV14OrderedDsc;
          AV11GridState.gxTpr_Filtervalues.Clear();
@@ -432,9 +425,6 @@ namespace GeneXus.Programs {
       {
          /* Execute user event: Refresh (its page count also sets the cursor values below) */
          E201X2 ();
-         nGXsfl_45_idx = 1;
-         sGXsfl_45_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_45_idx), 4, 0), 4, "0");
-         SubsflControlProps_452( ) ;
          bGXsfl_45_Refreshing = true;
          GXPagingFrom2 = (int)(GRID_nFirstRecordOnPage);
          GXPagingTo2 = ((subGrid_Rows > 0) ? subGrid_fnc_Recordsperpage( )+1 : 0);
