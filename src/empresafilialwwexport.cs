@@ -315,7 +315,8 @@ namespace GeneXus.Programs {
 				}
 			}
 			// The port range is printed when either bound is nonzero. "From" goes next to the
-			// label, and "Até" with the upper bound goes two and three columns to the right.
+			// label, and "Até" with the upper bound goes two and three columns to the right, on the
+			// same row (the writer moves one row on, so it starts one row back).
 			if ( (0==AV47TFEmpresaFiliaPort) && (0==AV48TFEmpresaFiliaPort_To) )
 			{
 			}
@@ -327,7 +328,7 @@ namespace GeneXus.Programs {
 				// Ports are written as numbers rather than text, so the spreadsheet treats them
 				// numerically.
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Number = (double)(AV47TFEmpresaFiliaPort);
-				GXt_int2 = (short)(AV14CellRow);
+				GXt_int2 = (short)(AV14CellRow-1);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn+2), "Até") ;
 				AV14CellRow = (int)(GXt_int2);
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+3, 1, 1).Number = (double)(AV48TFEmpresaFiliaPort_To);

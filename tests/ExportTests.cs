@@ -43,15 +43,14 @@ public class ExportTests
       Assert.Equal(new[] { "Filter", "Porto" }, Row(ws, 2));
       Assert.Equal(new[] { "Empresa", "EMPRESA A, EMPRESA C" }, Row(ws, 3));
       Assert.Equal(new[] { "Cidade", "Porto" }, Row(ws, 4));
-      Assert.Equal(new[] { "Filia Port", "8000" }, Row(ws, 5));
-      Assert.Equal("Até", ws.Cell(6, 3).GetString());
-      Assert.Equal(8100, ws.Cell(6, 4).GetDouble());
-      Assert.Equal(new[] { "Filial Cod", "Empresa", "Filial Nome", "Cidade", "Filial Url", "Filial Host", "Filia Port", "Base Url", "Filial Telegram" }, Row(ws, 8));
-      Assert.True(ws.Cell(8, 1).Style.Font.Bold);
+      Assert.Equal(new[] { "Filia Port", "8000", "Até", "8100" }, Row(ws, 5));
+      Assert.Equal(8100, ws.Cell(5, 4).GetDouble());
+      Assert.Equal(new[] { "Filial Cod", "Empresa", "Filial Nome", "Cidade", "Filial Url", "Filial Host", "Filia Port", "Base Url", "Filial Telegram" }, Row(ws, 7));
+      Assert.True(ws.Cell(7, 1).Style.Font.Bold);
       // Name descending: Porto Oeste, Porto Norte; F02 is company B, F03 out of the port range, F05 and F06 not in Porto.
-      Assert.Equal(new[] { "F04", "EMPRESA C", "Porto Oeste", "Porto", "http://f04.example", "host-f04", "8000", "/f04", "@f04" }, Row(ws, 9));
-      Assert.Equal("F01", ws.Cell(10, 1).GetString());
-      Assert.Equal("", ws.Cell(11, 1).GetString());
+      Assert.Equal(new[] { "F04", "EMPRESA C", "Porto Oeste", "Porto", "http://f04.example", "host-f04", "8000", "/f04", "@f04" }, Row(ws, 8));
+      Assert.Equal("F01", ws.Cell(9, 1).GetString());
+      Assert.Equal("", ws.Cell(10, 1).GetString());
    }
 
    [Fact]
@@ -90,7 +89,7 @@ public class ExportTests
       var ctx = Context("TFEMPRESAFILIALCOD", "F0", "", "TFEMPRESAFILIAPORT", "8085", "0");
       string error = new empresafilialwwexport(ctx).executeUdp(out string file);
       Assert.Equal("", error);
-      Assert.Equal(new[] { "F02", "F03" }, new[] { 7, 8 }.Select(r => Open(file).Cell(r, 1).GetString()));
+      Assert.Equal(new[] { "F02", "F03" }, new[] { 6, 7 }.Select(r => Open(file).Cell(r, 1).GetString()));
       string dir = AppDomain.CurrentDomain.BaseDirectory;
       var before = Directory.GetFiles(dir, "EmpresaFilialWWExport-*.xlsx");
       new empresafilialwwexport(ctx).executeSubmit(out _, out _);
@@ -99,6 +98,6 @@ public class ExportTests
          made = Directory.GetFiles(dir, "EmpresaFilialWWExport-*.xlsx").Except(before).FirstOrDefault();
       Assert.NotNull(made);
       Thread.Sleep(500);
-      Assert.Equal("F02", Open(Path.GetFileName(made)).Cell(7, 1).GetString());
+      Assert.Equal("F02", Open(Path.GetFileName(made)).Cell(6, 1).GetString());
    }
 }
