@@ -40,8 +40,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
       public string gxTpr_Value { get; set; } = "";
       public string gxTpr_Valueto { get; set; } = "";
    }
-}
-namespace GeneXus.Programs.wwpbaseobjects {
+
    /// <summary>
    /// Tells a transaction where to return: the caller's address, kept in the session.
    /// </summary>
