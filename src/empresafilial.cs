@@ -174,7 +174,7 @@ namespace GeneXus.Programs {
          gx_edit( "Cidade", "EMPRESAFILIALCIDADE", A30EmpresaFilialCidade, 50, nEnabled) ;
          gx_edit( "Filial Url", "EMPRESAFILIALURL", A29EmpresaFilialUrl, 1000, nEnabled) ;
          gx_edit( "Filial Host", "EMPRESAFILIALHOST", A26EmpresaFilialHost, 100, nEnabled) ;
-         gx_edit( "Filia Port", "EMPRESAFILIAPORT", StringUtil.LTrimStr( (decimal)(A27EmpresaFiliaPort), 5, 0), 5, nEnabled) ;
+         gx_edit( "Filia Port", "EMPRESAFILIAPORT", StringUtil.LTrimStr( A27EmpresaFiliaPort, 5, 0), 5, nEnabled) ;
          gx_edit( "Base Url", "EMPRESAFILIALBASEURL", A28EmpresaFilialBaseUrl, 20, nEnabled) ;
          gx_edit( "Filial Telegram", "EMPRESAFILIALTELEGRAM", A31EmpresaFilialTelegram, 20, nEnabled) ;
          context.WriteHtmlText( "</table><button type=\"button\" id=\"BTNENTER\" onclick=\"gx('ENTER',{})\">Confirmar</button> <button type=\"button\" id=\"BTNCANCEL\" onclick=\"gx('CANCEL',{})\">Cancelar</button>") ;

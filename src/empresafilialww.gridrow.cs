@@ -66,7 +66,7 @@ namespace GeneXus.Programs {
                // This style alternates by index parity. The index restarts at 1, so the first row
                // of a page gets the "Odd" class, the second "Even", and so on.
                subGrid_Backstyle = 1;
-               if ( ((int)((nGXsfl_45_idx) % (2))) == 0 )
+               if ( nGXsfl_45_idx % 2 == 0 )
                {
                   subGrid_Backcolor = 0;
                   if ( StringUtil.StrCmp(subGrid_Class, "") != 0 )
@@ -96,7 +96,7 @@ namespace GeneXus.Programs {
             }
             /* Single line edit */
             ROClassString = "Attribute";
-            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtavUpdate_Internalname,StringUtil.RTrim( AV85Update),(String)"",(String)"",(String)"'',false,''",(String)edtavUpdate_Link,(String)"",(String)"Modifica",(String)"",edtavUpdate_Jsonclick,(short)0,"Attribute","",ROClassString,"WWIconActionColumn","",(short)-1,edtavUpdate_Enabled,(short)0,"text","",(short)0,"px",(short)17,"px",(short)20,(short)0,(short)1,(short)45,(short)1,(short)-1,(short)-1,true,"","left",(bool)true,""});
+            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtavUpdate_Internalname,StringUtil.RTrim( AV85Update),"","","'',false,''",edtavUpdate_Link,"","Modifica","",edtavUpdate_Jsonclick,(short)0,"Attribute","",ROClassString,"WWIconActionColumn","",(short)-1,edtavUpdate_Enabled,(short)0,"text","",(short)0,"px",(short)17,"px",(short)20,(short)0,(short)1,(short)45,(short)1,(short)-1,(short)-1,true,"","left",true,""});
             /* Subfile cell */
             if ( GridContainer.GetWrapped() == 1 )
             {
@@ -104,7 +104,7 @@ namespace GeneXus.Programs {
             }
             /* Single line edit */
             ROClassString = "Attribute";
-            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtavDelete_Internalname,StringUtil.RTrim( AV87Delete),(String)"",(String)"",(String)"'',false,''",(String)edtavDelete_Link,(String)"",(String)"Eliminar",(String)"",edtavDelete_Jsonclick,(short)0,"Attribute","",ROClassString,"WWIconActionColumn","",(short)-1,edtavDelete_Enabled,(short)0,"text","",(short)0,"px",(short)17,"px",(short)20,(short)0,(short)1,(short)45,(short)1,(short)-1,(short)-1,true,"","left",(bool)true,""});
+            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtavDelete_Internalname,StringUtil.RTrim( AV87Delete),"","","'',false,''",edtavDelete_Link,"","Eliminar","",edtavDelete_Jsonclick,(short)0,"Attribute","",ROClassString,"WWIconActionColumn","",(short)-1,edtavDelete_Enabled,(short)0,"text","",(short)0,"px",(short)17,"px",(short)20,(short)0,(short)1,(short)45,(short)1,(short)-1,(short)-1,true,"","left",true,""});
             /* Subfile cell */
             if ( GridContainer.GetWrapped() == 1 )
             {
@@ -114,7 +114,7 @@ namespace GeneXus.Programs {
             }
             /* Single line edit */
             ROClassString = "Attribute";
-            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtEmpresaFilialCod_Internalname,StringUtil.RTrim( A3EmpresaFilialCod),(String)"",(String)"",(String)"'',false,''",(String)"",(String)"",(String)"",(String)"",edtEmpresaFilialCod_Jsonclick,(short)0,"Attribute","",ROClassString,"WWColumn hidden-xs","",edtEmpresaFilialCod_Visible,(short)0,(short)0,"text","",(short)0,"px",(short)17,"px",(short)10,(short)0,(short)0,(short)45,(short)1,(short)-1,(short)-1,true,"Cod","left",(bool)true,""});
+            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtEmpresaFilialCod_Internalname,StringUtil.RTrim( A3EmpresaFilialCod),"","","'',false,''","","","","",edtEmpresaFilialCod_Jsonclick,(short)0,"Attribute","",ROClassString,"WWColumn hidden-xs","",edtEmpresaFilialCod_Visible,(short)0,(short)0,"text","",(short)0,"px",(short)17,"px",(short)10,(short)0,(short)0,(short)45,(short)1,(short)-1,(short)-1,true,"Cod","left",true,""});
             /* Subfile cell */
             if ( GridContainer.GetWrapped() == 1 )
             {
@@ -135,16 +135,16 @@ namespace GeneXus.Programs {
                {
                   // Runs the stored company code through the combo's valid values, so the value
                   // rendered below is checked against the three listed items.
-                  A22EmpresaEmpresa = (short)(NumberUtil.Val( cmbEmpresaEmpresa.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(A22EmpresaEmpresa), 1, 0))), "."));
+                  A22EmpresaEmpresa = (short)(NumberUtil.Val( cmbEmpresaEmpresa.getValidValue(StringUtil.Trim( StringUtil.Str( A22EmpresaEmpresa, 1, 0))), "."));
                }
             }
             /* ComboBox */
-            GridRow.AddColumnProperties("combobox", 2, isAjaxCallMode( ), new Object[] {(GXCombobox)cmbEmpresaEmpresa,(String)cmbEmpresaEmpresa_Internalname,StringUtil.Trim( StringUtil.Str( (decimal)(A22EmpresaEmpresa), 1, 0)),(short)1,(String)cmbEmpresaEmpresa_Jsonclick,(short)0,(String)"'',false,''",(String)"int",(String)"",cmbEmpresaEmpresa.Visible,(short)0,(short)0,(short)0,(short)0,(String)"px",(short)0,(String)"px",(String)"",(String)"Attribute",(String)"WWColumn",(String)"",(String)"",(String)"",(bool)true});
+            GridRow.AddColumnProperties("combobox", 2, isAjaxCallMode( ), new Object[] {cmbEmpresaEmpresa,cmbEmpresaEmpresa_Internalname,StringUtil.Trim( StringUtil.Str( A22EmpresaEmpresa, 1, 0)),(short)1,cmbEmpresaEmpresa_Jsonclick,(short)0,"'',false,''","int","",cmbEmpresaEmpresa.Visible,(short)0,(short)0,(short)0,(short)0,"px",(short)0,"px","","Attribute","WWColumn","","","",true});
             // The current value is set after the cell is added and again on every row, because the
             // same combo object is reused for all rows.
-            cmbEmpresaEmpresa.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A22EmpresaEmpresa), 1, 0));
+            cmbEmpresaEmpresa.CurrentValue = StringUtil.Trim( StringUtil.Str( A22EmpresaEmpresa, 1, 0));
             // Pushes the combo's item list to the client as a property of the control.
-            AssignProp("", false, cmbEmpresaEmpresa_Internalname, "Values", (String)(cmbEmpresaEmpresa.ToJavascriptSource()), !bGXsfl_45_Refreshing);
+            AssignProp("", false, cmbEmpresaEmpresa_Internalname, "Values", cmbEmpresaEmpresa.ToJavascriptSource(), !bGXsfl_45_Refreshing);
             /* Subfile cell */
             if ( GridContainer.GetWrapped() == 1 )
             {
@@ -152,7 +152,7 @@ namespace GeneXus.Programs {
             }
             /* Single line edit */
             ROClassString = "Attribute";
-            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtEmpresaFilialNome_Internalname,StringUtil.RTrim( A21EmpresaFilialNome),(String)"",(String)"",(String)"'',false,''",(String)"",(String)"",(String)"",(String)"",edtEmpresaFilialNome_Jsonclick,(short)0,"Attribute","",ROClassString,"WWColumn hidden-xs","",edtEmpresaFilialNome_Visible,(short)0,(short)0,"text","",(short)0,"px",(short)17,"px",(short)60,(short)0,(short)0,(short)45,(short)1,(short)-1,(short)-1,true,"Nome","left",(bool)true,""});
+            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtEmpresaFilialNome_Internalname,StringUtil.RTrim( A21EmpresaFilialNome),"","","'',false,''","","","","",edtEmpresaFilialNome_Jsonclick,(short)0,"Attribute","",ROClassString,"WWColumn hidden-xs","",edtEmpresaFilialNome_Visible,(short)0,(short)0,"text","",(short)0,"px",(short)17,"px",(short)60,(short)0,(short)0,(short)45,(short)1,(short)-1,(short)-1,true,"Nome","left",true,""});
             /* Subfile cell */
             if ( GridContainer.GetWrapped() == 1 )
             {
@@ -160,7 +160,7 @@ namespace GeneXus.Programs {
             }
             /* Single line edit */
             ROClassString = "Attribute";
-            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtEmpresaFilialCidade_Internalname,StringUtil.RTrim( A30EmpresaFilialCidade),(String)"",(String)"",(String)"'',false,''",(String)"",(String)"",(String)"",(String)"",edtEmpresaFilialCidade_Jsonclick,(short)0,"Attribute","",ROClassString,"WWColumn hidden-xs","",edtEmpresaFilialCidade_Visible,(short)0,(short)0,"text","",(short)0,"px",(short)17,"px",(short)50,(short)0,(short)0,(short)45,(short)1,(short)-1,(short)-1,true,"Cidade","left",(bool)true,""});
+            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtEmpresaFilialCidade_Internalname,StringUtil.RTrim( A30EmpresaFilialCidade),"","","'',false,''","","","","",edtEmpresaFilialCidade_Jsonclick,(short)0,"Attribute","",ROClassString,"WWColumn hidden-xs","",edtEmpresaFilialCidade_Visible,(short)0,(short)0,"text","",(short)0,"px",(short)17,"px",(short)50,(short)0,(short)0,(short)45,(short)1,(short)-1,(short)-1,true,"Cidade","left",true,""});
             /* Subfile cell */
             if ( GridContainer.GetWrapped() == 1 )
             {
@@ -170,7 +170,7 @@ namespace GeneXus.Programs {
             ROClassString = "Attribute";
             // Unlike the other columns this one is typed "url" and carries a link and a link
             // target, so the web address renders as a link.
-            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtEmpresaFilialUrl_Internalname,(String)A29EmpresaFilialUrl,(String)"",(String)"",(String)"'',false,''",edtEmpresaFilialUrl_Link,(String)edtEmpresaFilialUrl_Linktarget,(String)"",(String)"",edtEmpresaFilialUrl_Jsonclick,(short)0,"Attribute","",ROClassString,"WWColumn hidden-xs","",edtEmpresaFilialUrl_Visible,(short)0,(short)0,"url","",(short)410,"px",(short)17,"px",(short)1000,(short)0,(short)0,(short)45,(short)1,(short)-1,(short)0,true,"GeneXus\\Url","left",(bool)true,""});
+            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtEmpresaFilialUrl_Internalname,A29EmpresaFilialUrl,"","","'',false,''",edtEmpresaFilialUrl_Link,edtEmpresaFilialUrl_Linktarget,"","",edtEmpresaFilialUrl_Jsonclick,(short)0,"Attribute","",ROClassString,"WWColumn hidden-xs","",edtEmpresaFilialUrl_Visible,(short)0,(short)0,"url","",(short)410,"px",(short)17,"px",(short)1000,(short)0,(short)0,(short)45,(short)1,(short)-1,(short)0,true,"GeneXus\\Url","left",true,""});
             /* Subfile cell */
             if ( GridContainer.GetWrapped() == 1 )
             {
@@ -178,7 +178,7 @@ namespace GeneXus.Programs {
             }
             /* Single line edit */
             ROClassString = "Attribute";
-            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtEmpresaFilialHost_Internalname,(String)A26EmpresaFilialHost,(String)"",(String)"",(String)"'',false,''",(String)"",(String)"",(String)"",(String)"",edtEmpresaFilialHost_Jsonclick,(short)0,"Attribute","",ROClassString,"WWColumn hidden-xs","",edtEmpresaFilialHost_Visible,(short)0,(short)0,"text","",(short)0,"px",(short)17,"px",(short)100,(short)0,(short)0,(short)45,(short)1,(short)-1,(short)-1,true,"","left",(bool)true,""});
+            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtEmpresaFilialHost_Internalname,A26EmpresaFilialHost,"","","'',false,''","","","","",edtEmpresaFilialHost_Jsonclick,(short)0,"Attribute","",ROClassString,"WWColumn hidden-xs","",edtEmpresaFilialHost_Visible,(short)0,(short)0,"text","",(short)0,"px",(short)17,"px",(short)100,(short)0,(short)0,(short)45,(short)1,(short)-1,(short)-1,true,"","left",true,""});
             /* Subfile cell */
             if ( GridContainer.GetWrapped() == 1 )
             {
@@ -188,7 +188,7 @@ namespace GeneXus.Programs {
             ROClassString = "Attribute";
             // The port is shown with the "ZZZZ9" picture: leading zeros are suppressed but at
             // least one digit stays, so 8080 shows as "8080" and 0 as "0".
-            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtEmpresaFiliaPort_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A27EmpresaFiliaPort), 5, 0, ",", "")),context.localUtil.Format( (decimal)(A27EmpresaFiliaPort), "ZZZZ9"),(String)"",(String)"'',false,''",(String)"",(String)"",(String)"",(String)"",edtEmpresaFiliaPort_Jsonclick,(short)0,"Attribute","",ROClassString,"WWColumn hidden-xs","",edtEmpresaFiliaPort_Visible,(short)0,(short)0,"number","1",(short)0,"px",(short)17,"px",(short)5,(short)0,(short)0,(short)45,(short)1,(short)-1,(short)0,true,"","right",(bool)false,""});
+            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtEmpresaFiliaPort_Internalname,StringUtil.LTrim( StringUtil.NToC( A27EmpresaFiliaPort, 5, 0, ",", "")),context.localUtil.Format( A27EmpresaFiliaPort, "ZZZZ9"),"","'',false,''","","","","",edtEmpresaFiliaPort_Jsonclick,(short)0,"Attribute","",ROClassString,"WWColumn hidden-xs","",edtEmpresaFiliaPort_Visible,(short)0,(short)0,"number","1",(short)0,"px",(short)17,"px",(short)5,(short)0,(short)0,(short)45,(short)1,(short)-1,(short)0,true,"","right",false,""});
             /* Subfile cell */
             if ( GridContainer.GetWrapped() == 1 )
             {
@@ -196,7 +196,7 @@ namespace GeneXus.Programs {
             }
             /* Single line edit */
             ROClassString = "Attribute";
-            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtEmpresaFilialBaseUrl_Internalname,StringUtil.RTrim( A28EmpresaFilialBaseUrl),(String)"",(String)"",(String)"'',false,''",(String)"",(String)"",(String)"",(String)"",edtEmpresaFilialBaseUrl_Jsonclick,(short)0,"Attribute","",ROClassString,"WWColumn hidden-xs","",edtEmpresaFilialBaseUrl_Visible,(short)0,(short)0,"text","",(short)0,"px",(short)17,"px",(short)20,(short)0,(short)0,(short)45,(short)1,(short)-1,(short)-1,true,"","left",(bool)true,""});
+            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtEmpresaFilialBaseUrl_Internalname,StringUtil.RTrim( A28EmpresaFilialBaseUrl),"","","'',false,''","","","","",edtEmpresaFilialBaseUrl_Jsonclick,(short)0,"Attribute","",ROClassString,"WWColumn hidden-xs","",edtEmpresaFilialBaseUrl_Visible,(short)0,(short)0,"text","",(short)0,"px",(short)17,"px",(short)20,(short)0,(short)0,(short)45,(short)1,(short)-1,(short)-1,true,"","left",true,""});
             /* Subfile cell */
             if ( GridContainer.GetWrapped() == 1 )
             {
@@ -204,17 +204,17 @@ namespace GeneXus.Programs {
             }
             /* Single line edit */
             ROClassString = "Attribute";
-            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtEmpresaFilialTelegram_Internalname,StringUtil.RTrim( A31EmpresaFilialTelegram),(String)"",(String)"",(String)"'',false,''",(String)"",(String)"",(String)"",(String)"",edtEmpresaFilialTelegram_Jsonclick,(short)0,"Attribute","",ROClassString,"WWColumn hidden-xs","",edtEmpresaFilialTelegram_Visible,(short)0,(short)0,"text","",(short)0,"px",(short)17,"px",(short)20,(short)0,(short)0,(short)45,(short)1,(short)-1,(short)-1,true,"","left",(bool)true,""});
+            GridRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtEmpresaFilialTelegram_Internalname,StringUtil.RTrim( A31EmpresaFilialTelegram),"","","'',false,''","","","","",edtEmpresaFilialTelegram_Jsonclick,(short)0,"Attribute","",ROClassString,"WWColumn hidden-xs","",edtEmpresaFilialTelegram_Visible,(short)0,(short)0,"text","",(short)0,"px",(short)17,"px",(short)20,(short)0,(short)0,(short)45,(short)1,(short)-1,(short)-1,true,"","left",true,""});
             // Runs before the row is added and before the index moves on.
             send_integrity_lvl_hashes1X2( ) ;
             GridContainer.AddRow(GridRow);
             // Normally the index just increments. On the last page, stepping past the page size
             // wraps it to 1. For example, with 10 rows per page, index 10 becomes 1 there, and 11
             // on any other page.
-            nGXsfl_45_idx = (int)(((subGrid_Islastpage==1)&&(nGXsfl_45_idx+1>subGrid_fnc_Recordsperpage( )) ? 1 : nGXsfl_45_idx+1));
+            nGXsfl_45_idx = ((subGrid_Islastpage==1)&&(nGXsfl_45_idx+1>subGrid_fnc_Recordsperpage( )) ? 1 : nGXsfl_45_idx+1);
             // The text form of the index is zero-padded to four characters, so 7 becomes "0007".
             // This is the suffix used in control names and the gxrow attribute.
-            sGXsfl_45_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_45_idx), 4, 0), 4, "0");
+            sGXsfl_45_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_45_idx, 4, 0), 4, "0");
             // Re-derives the control names from the new index so the next row does not reuse this
             // row's names.
             SubsflControlProps_452( ) ;
@@ -236,7 +236,7 @@ namespace GeneXus.Programs {
          cmbEmpresaEmpresa.addItem("3", "EMPRESA C", 0);
          if ( cmbEmpresaEmpresa.ItemCount > 0 )
          {
-            A22EmpresaEmpresa = (short)(NumberUtil.Val( cmbEmpresaEmpresa.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(A22EmpresaEmpresa), 1, 0))), "."));
+            A22EmpresaEmpresa = (short)(NumberUtil.Val( cmbEmpresaEmpresa.getValidValue(StringUtil.Trim( StringUtil.Str( A22EmpresaEmpresa, 1, 0))), "."));
          }
       }
 

@@ -326,7 +326,7 @@ namespace GeneXus.Programs {
             "TFEMPRESAFILIALCIDADE", AV58TFEmpresaFilialCidade, "TFEMPRESAFILIALCIDADE_SEL", AV59TFEmpresaFilialCidade_Sel,
             "TFEMPRESAFILIALURL", AV62TFEmpresaFilialUrl, "TFEMPRESAFILIALURL_SEL", AV63TFEmpresaFilialUrl_Sel,
             "TFEMPRESAFILIALHOST", AV66TFEmpresaFilialHost, "TFEMPRESAFILIALHOST_SEL", AV67TFEmpresaFilialHost_Sel,
-            "TFEMPRESAFILIAPORT", (((0==AV70TFEmpresaFiliaPort)&&(0==AV71TFEmpresaFiliaPort_To)) ? "" : StringUtil.LTrimStr( (decimal)(AV70TFEmpresaFiliaPort), 5, 0)),
+            "TFEMPRESAFILIAPORT", (((0==AV70TFEmpresaFiliaPort)&&(0==AV71TFEmpresaFiliaPort_To)) ? "" : StringUtil.LTrimStr( AV70TFEmpresaFiliaPort, 5, 0)),
             "TFEMPRESAFILIALBASEURL", AV74TFEmpresaFilialBaseUrl, "TFEMPRESAFILIALBASEURL_SEL", AV75TFEmpresaFilialBaseUrl_Sel,
             "TFEMPRESAFILIALTELEGRAM", AV78TFEmpresaFilialTelegram, "TFEMPRESAFILIALTELEGRAM_SEL", AV79TFEmpresaFilialTelegram_Sel };
          for ( int i = 0 ; i < GXv_filters.Length ; i += 2 )
@@ -338,7 +338,7 @@ namespace GeneXus.Programs {
                AV12GridStateFilterValue.gxTpr_Value = GXv_filters[i+1];
                if ( StringUtil.StrCmp(GXv_filters[i], "TFEMPRESAFILIAPORT") == 0 )
                {
-                  AV12GridStateFilterValue.gxTpr_Valueto = StringUtil.LTrimStr( (decimal)(AV71TFEmpresaFiliaPort_To), 5, 0);
+                  AV12GridStateFilterValue.gxTpr_Valueto = StringUtil.LTrimStr( AV71TFEmpresaFiliaPort_To, 5, 0);
                }
                AV11GridState.gxTpr_Filtervalues.Add(AV12GridStateFilterValue);
             }
@@ -380,7 +380,7 @@ namespace GeneXus.Programs {
       protected int subGrid_fnc_Pagecount( )
       {
          GRID_nRecordCount = subGrid_fnc_Recordcount( );
-         if ( ((int)((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( )))) == 0 )
+         if ( GRID_nRecordCount % subGrid_fnc_Recordsperpage( ) == 0 )
          {
             return (int)(NumberUtil.Int( (long)(GRID_nRecordCount/ (decimal)(subGrid_fnc_Recordsperpage( ))))) ;
          }
@@ -447,7 +447,7 @@ namespace GeneXus.Programs {
          /* Using cursor H001X2 */
          pr_default.execute(0, new Object[] {lV95Empresafilialwwds_1_filterfulltext, lV95Empresafilialwwds_1_filterfulltext, lV95Empresafilialwwds_1_filterfulltext, lV95Empresafilialwwds_1_filterfulltext, lV95Empresafilialwwds_1_filterfulltext, lV95Empresafilialwwds_1_filterfulltext, lV95Empresafilialwwds_1_filterfulltext, lV95Empresafilialwwds_1_filterfulltext, lV95Empresafilialwwds_1_filterfulltext, lV95Empresafilialwwds_1_filterfulltext, lV95Empresafilialwwds_1_filterfulltext, lV96Empresafilialwwds_2_tfempresafilialcod, AV97Empresafilialwwds_3_tfempresafilialcod_sel, lV99Empresafilialwwds_5_tfempresafilialnome, AV100Empresafilialwwds_6_tfempresafilialnome_sel, lV101Empresafilialwwds_7_tfempresafilialcidade, AV102Empresafilialwwds_8_tfempresafilialcidade_sel, lV103Empresafilialwwds_9_tfempresafilialurl, AV104Empresafilialwwds_10_tfempresafilialurl_sel, lV105Empresafilialwwds_11_tfempresafilialhost, AV106Empresafilialwwds_12_tfempresafilialhost_sel, AV107Empresafilialwwds_13_tfempresafiliaport, AV108Empresafilialwwds_14_tfempresafiliaport_to, lV109Empresafilialwwds_15_tfempresafilialbaseurl, AV110Empresafilialwwds_16_tfempresafilialbaseurl_sel, lV111Empresafilialwwds_17_tfempresafilialtelegram, AV112Empresafilialwwds_18_tfempresafilialtelegram_sel, GXPagingFrom2, ((GXPagingTo2 > 0) ? (object)GXPagingTo2 : null)});
          nGXsfl_45_idx = 1;
-         sGXsfl_45_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_45_idx), 4, 0), 4, "0");
+         sGXsfl_45_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_45_idx, 4, 0), 4, "0");
          SubsflControlProps_452( ) ;
          GRID_nEOF = 0;
          while ( ( pr_default.getStatus(0) != 101 ) && ( ( subGrid_Rows == 0 ) || ( nGXsfl_45_idx <= subGrid_fnc_Recordsperpage( ) ) ) )
@@ -510,9 +510,9 @@ namespace GeneXus.Programs {
             ucDdo_gridcolumnsselector.SetProperty("Caption", "Colunas");
             ucDdo_gridcolumnsselector.SetProperty("ColumnsSelectorValues", AV31ColumnsSelector.ToJSonString());
             ucDdo_gridcolumnsselector.Render(context, "columnsselector", Ddo_gridcolumnsselector_Internalname, "DDO_GRIDCOLUMNSSELECTORContainer");
-            Ddo_grid_Sortedstatus = StringUtil.Trim( StringUtil.Str( (decimal)(AV13OrderedBy), 4, 0))+":"+(AV14OrderedDsc ? "DSC" : "ASC");
-            Ddo_grid_Filteredtext_set = AV46TFEmpresaFilialCod+"||"+AV54TFEmpresaFilialNome+"|"+AV58TFEmpresaFilialCidade+"|"+AV62TFEmpresaFilialUrl+"|"+AV66TFEmpresaFilialHost+"|"+((0==AV70TFEmpresaFiliaPort) ? "" : StringUtil.LTrimStr( (decimal)(AV70TFEmpresaFiliaPort), 5, 0))+"|"+AV74TFEmpresaFilialBaseUrl+"|"+AV78TFEmpresaFilialTelegram;
-            Ddo_grid_Filteredtextto_set = "||||||"+((0==AV71TFEmpresaFiliaPort_To) ? "" : StringUtil.LTrimStr( (decimal)(AV71TFEmpresaFiliaPort_To), 5, 0))+"||";
+            Ddo_grid_Sortedstatus = StringUtil.Trim( StringUtil.Str( AV13OrderedBy, 4, 0))+":"+(AV14OrderedDsc ? "DSC" : "ASC");
+            Ddo_grid_Filteredtext_set = AV46TFEmpresaFilialCod+"||"+AV54TFEmpresaFilialNome+"|"+AV58TFEmpresaFilialCidade+"|"+AV62TFEmpresaFilialUrl+"|"+AV66TFEmpresaFilialHost+"|"+((0==AV70TFEmpresaFiliaPort) ? "" : StringUtil.LTrimStr( AV70TFEmpresaFiliaPort, 5, 0))+"|"+AV74TFEmpresaFilialBaseUrl+"|"+AV78TFEmpresaFilialTelegram;
+            Ddo_grid_Filteredtextto_set = "||||||"+((0==AV71TFEmpresaFiliaPort_To) ? "" : StringUtil.LTrimStr( AV71TFEmpresaFiliaPort_To, 5, 0))+"||";
             Ddo_grid_Selectedvalue_set = AV47TFEmpresaFilialCod_Sel+"|"+((AV51TFEmpresaEmpresa_Sels.Count == 0) ? "" : AV51TFEmpresaEmpresa_Sels.ToJSonString())+"|"+AV55TFEmpresaFilialNome_Sel+"|"+AV59TFEmpresaFilialCidade_Sel+"|"+AV63TFEmpresaFilialUrl_Sel+"|"+AV67TFEmpresaFilialHost_Sel+"||"+AV75TFEmpresaFilialBaseUrl_Sel+"|"+AV79TFEmpresaFilialTelegram_Sel;
             ucDdo_grid.SetProperty("ColumnIds", Ddo_grid_Columnids);
             ucDdo_grid.SetProperty("ColumnsTitles", Ddo_grid_Caption);
@@ -558,15 +558,15 @@ namespace GeneXus.Programs {
       protected void SendCloseFormHiddens( )
       {
          GxWebStd.gx_hidden_field( context, "GXH_vFILTERFULLTEXT", AV16FilterFullText);
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "GRID_nEOF", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nEOF), 1, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGrid_Rows), 6, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nEOF", StringUtil.LTrim( StringUtil.NToC( GRID_nEOF, 1, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( subGrid_Rows, 6, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "vPGMNAME", StringUtil.RTrim( AV94Pgmname));
-         GxWebStd.gx_hidden_field( context, "vORDEREDBY", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV13OrderedBy), 4, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "vORDEREDBY", StringUtil.LTrim( StringUtil.NToC( AV13OrderedBy, 4, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "vORDEREDDSC", (AV14OrderedDsc ? "true" : "false"));
          GxWebStd.gx_hidden_field( context, "vGRIDSTATE", AV11GridState.ToJSonString());
          GxWebStd.gx_hidden_field( context, "vCOLUMNSSELECTOR", AV31ColumnsSelector.ToJSonString());
-         GxWebStd.gx_hidden_field( context, "vMANAGEFILTERSEXECUTIONSTEP", StringUtil.LTrimStr( (decimal)(AV39ManageFiltersExecutionStep), 1, 0));
+         GxWebStd.gx_hidden_field( context, "vMANAGEFILTERSEXECUTIONSTEP", StringUtil.LTrimStr( AV39ManageFiltersExecutionStep, 1, 0));
          GxWebStd.gx_hidden_field( context, "vTFEMPRESAFILIALCOD", AV46TFEmpresaFilialCod);
          GxWebStd.gx_hidden_field( context, "vTFEMPRESAFILIALCOD_SEL", AV47TFEmpresaFilialCod_Sel);
          GxWebStd.gx_hidden_field( context, "vTFEMPRESAEMPRESA_SELS", AV51TFEmpresaEmpresa_Sels.ToJSonString());
@@ -579,8 +579,8 @@ namespace GeneXus.Programs {
          GxWebStd.gx_hidden_field( context, "vTFEMPRESAFILIALURL_SEL", AV63TFEmpresaFilialUrl_Sel);
          GxWebStd.gx_hidden_field( context, "vTFEMPRESAFILIALHOST", AV66TFEmpresaFilialHost);
          GxWebStd.gx_hidden_field( context, "vTFEMPRESAFILIALHOST_SEL", AV67TFEmpresaFilialHost_Sel);
-         GxWebStd.gx_hidden_field( context, "vTFEMPRESAFILIAPORT", StringUtil.LTrimStr( (decimal)(AV70TFEmpresaFiliaPort), 5, 0));
-         GxWebStd.gx_hidden_field( context, "vTFEMPRESAFILIAPORT_TO", StringUtil.LTrimStr( (decimal)(AV71TFEmpresaFiliaPort_To), 5, 0));
+         GxWebStd.gx_hidden_field( context, "vTFEMPRESAFILIAPORT", StringUtil.LTrimStr( AV70TFEmpresaFiliaPort, 5, 0));
+         GxWebStd.gx_hidden_field( context, "vTFEMPRESAFILIAPORT_TO", StringUtil.LTrimStr( AV71TFEmpresaFiliaPort_To, 5, 0));
          GxWebStd.gx_hidden_field( context, "vTFEMPRESAFILIALBASEURL", AV74TFEmpresaFilialBaseUrl);
          GxWebStd.gx_hidden_field( context, "vTFEMPRESAFILIALBASEURL_SEL", AV75TFEmpresaFilialBaseUrl_Sel);
          GxWebStd.gx_hidden_field( context, "vTFEMPRESAFILIALTELEGRAM", AV78TFEmpresaFilialTelegram);

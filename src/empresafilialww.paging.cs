@@ -164,7 +164,7 @@ namespace GeneXus.Programs {
             // The offset goes back to the client as a hidden field: up to 15 digits, no decimals,
             // '.' as separator. It is written after every change, because later requests read the
             // page position from it.
-            GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+            GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
             // The grid is rebuilt here only in full-AJAX mode. The argument list carries every
             // filter, the column selector and the sort order, so the refresh reflects the whole
             // current state.
@@ -174,7 +174,7 @@ namespace GeneXus.Programs {
             }
             // Called after the hidden field is written, on each path that changes the offset.
             send_integrity_footer_hashes( ) ;
-            return (short)(0) ;
+            return 0 ;
         }
 
         protected short subgrid_nextpage( )
@@ -205,13 +205,13 @@ namespace GeneXus.Programs {
             // For example, with 25 per page, offset 25 becomes 50.
             if ( ( GRID_nRecordCount >= subGrid_fnc_Recordsperpage( ) ) && ( GRID_nEOF == 0 ) )
             {
-                GRID_nFirstRecordOnPage = (long)(GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( ));
+                GRID_nFirstRecordOnPage = GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( );
             }
             else
             {
                 return 2 ;
             }
-            GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+            GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
             // Also exposes the new offset on the grid container, which only the next-page path
             // does.
             GridContainer.AddObjectProperty("GRID_nFirstRecordOnPage", GRID_nFirstRecordOnPage);
@@ -249,19 +249,19 @@ namespace GeneXus.Programs {
             // 25 per page, 50 becomes 25. An offset below 25 returns 2 without moving.
             if ( GRID_nFirstRecordOnPage >= subGrid_fnc_Recordsperpage( ) )
             {
-                GRID_nFirstRecordOnPage = (long)(GRID_nFirstRecordOnPage-subGrid_fnc_Recordsperpage( ));
+                GRID_nFirstRecordOnPage = GRID_nFirstRecordOnPage-subGrid_fnc_Recordsperpage( );
             }
             else
             {
                 return 2 ;
             }
-            GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+            GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
             if ( isFullAjaxMode( ) )
             {
                 gxgrGrid_refresh( subGrid_Rows, AV16FilterFullText, AV39ManageFiltersExecutionStep, AV31ColumnsSelector, AV46TFEmpresaFilialCod, AV47TFEmpresaFilialCod_Sel, AV51TFEmpresaEmpresa_Sels, AV54TFEmpresaFilialNome, AV55TFEmpresaFilialNome_Sel, AV58TFEmpresaFilialCidade, AV59TFEmpresaFilialCidade_Sel, AV62TFEmpresaFilialUrl, AV63TFEmpresaFilialUrl_Sel, AV66TFEmpresaFilialHost, AV67TFEmpresaFilialHost_Sel, AV70TFEmpresaFiliaPort, AV71TFEmpresaFiliaPort_To, AV74TFEmpresaFilialBaseUrl, AV75TFEmpresaFilialBaseUrl_Sel, AV78TFEmpresaFilialTelegram, AV79TFEmpresaFilialTelegram_Sel, AV94Pgmname, AV13OrderedBy, AV14OrderedDsc) ;
             }
             send_integrity_footer_hashes( ) ;
-            return (short)(0) ;
+            return 0 ;
         }
 
         protected short subgrid_lastpage( )
@@ -291,30 +291,30 @@ namespace GeneXus.Programs {
             // stays on offset 0.
             if ( GRID_nRecordCount > subGrid_fnc_Recordsperpage( ) )
             {
-               if ( (int)(GRID_nRecordCount%(subGrid_fnc_Recordsperpage( ))) == 0 )
+               if ( GRID_nRecordCount%subGrid_fnc_Recordsperpage( ) == 0 )
                {
                   // An exact multiple means the last page is full, so it starts one page size
                   // before the total.
-                  GRID_nFirstRecordOnPage = (long)(GRID_nRecordCount-subGrid_fnc_Recordsperpage( ));
+                  GRID_nFirstRecordOnPage = GRID_nRecordCount-subGrid_fnc_Recordsperpage( );
                }
                else
                {
                   // Otherwise the last page starts at the largest multiple of the page size below
                   // the total.
-                  GRID_nFirstRecordOnPage = (long)(GRID_nRecordCount-((int)(GRID_nRecordCount%(subGrid_fnc_Recordsperpage( )))));
+                  GRID_nFirstRecordOnPage = GRID_nRecordCount-GRID_nRecordCount%subGrid_fnc_Recordsperpage( );
                }
             }
             else
             {
                GRID_nFirstRecordOnPage = 0;
             }
-            GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+            GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
             if ( isFullAjaxMode( ) )
             {
                 gxgrGrid_refresh( subGrid_Rows, AV16FilterFullText, AV39ManageFiltersExecutionStep, AV31ColumnsSelector, AV46TFEmpresaFilialCod, AV47TFEmpresaFilialCod_Sel, AV51TFEmpresaEmpresa_Sels, AV54TFEmpresaFilialNome, AV55TFEmpresaFilialNome_Sel, AV58TFEmpresaFilialCidade, AV59TFEmpresaFilialCidade_Sel, AV62TFEmpresaFilialUrl, AV63TFEmpresaFilialUrl_Sel, AV66TFEmpresaFilialHost, AV67TFEmpresaFilialHost_Sel, AV70TFEmpresaFiliaPort, AV71TFEmpresaFiliaPort_To, AV74TFEmpresaFilialBaseUrl, AV75TFEmpresaFilialBaseUrl_Sel, AV78TFEmpresaFilialTelegram, AV79TFEmpresaFilialTelegram_Sel, AV94Pgmname, AV13OrderedBy, AV14OrderedDsc) ;
             }
             send_integrity_footer_hashes( ) ;
-            return (short)(0) ;
+            return 0 ;
         }
 
         protected int subgrid_gotopage( int nPageNo )
@@ -341,20 +341,20 @@ namespace GeneXus.Programs {
             // example, page 3 with 25 per page gives offset 50.
             if ( nPageNo > 0 )
             {
-               GRID_nFirstRecordOnPage = (long)(subGrid_fnc_Recordsperpage( )*(nPageNo-1));
+               GRID_nFirstRecordOnPage = subGrid_fnc_Recordsperpage( )*(nPageNo-1);
             }
             else
             {
                // Non-positive page numbers never produce a negative offset.
                GRID_nFirstRecordOnPage = 0;
             }
-            GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+            GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
             if ( isFullAjaxMode( ) )
             {
                gxgrGrid_refresh( subGrid_Rows, AV16FilterFullText, AV39ManageFiltersExecutionStep, AV31ColumnsSelector, AV46TFEmpresaFilialCod, AV47TFEmpresaFilialCod_Sel, AV51TFEmpresaEmpresa_Sels, AV54TFEmpresaFilialNome, AV55TFEmpresaFilialNome_Sel, AV58TFEmpresaFilialCidade, AV59TFEmpresaFilialCidade_Sel, AV62TFEmpresaFilialUrl, AV63TFEmpresaFilialUrl_Sel, AV66TFEmpresaFilialHost, AV67TFEmpresaFilialHost_Sel, AV70TFEmpresaFiliaPort, AV71TFEmpresaFiliaPort_To, AV74TFEmpresaFilialBaseUrl, AV75TFEmpresaFilialBaseUrl_Sel, AV78TFEmpresaFilialTelegram, AV79TFEmpresaFilialTelegram_Sel, AV94Pgmname, AV13OrderedBy, AV14OrderedDsc) ;
             }
             send_integrity_footer_hashes( ) ;
-            return (int)(0) ;
+            return 0 ;
         }
 
         protected void before_start_formulas( )
@@ -366,9 +366,9 @@ namespace GeneXus.Programs {
             // Update and Delete are action columns, so their edits are disabled. Each change is
             // pushed to the client through AssignProp, using the negated grid-refresh flag.
             edtavUpdate_Enabled = 0;
-            AssignProp("", false, edtavUpdate_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavUpdate_Enabled), 5, 0), !bGXsfl_45_Refreshing);
+            AssignProp("", false, edtavUpdate_Internalname, "Enabled", StringUtil.LTrimStr( edtavUpdate_Enabled, 5, 0), !bGXsfl_45_Refreshing);
             edtavDelete_Enabled = 0;
-            AssignProp("", false, edtavDelete_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavDelete_Enabled), 5, 0), !bGXsfl_45_Refreshing);
+            AssignProp("", false, edtavDelete_Internalname, "Enabled", StringUtil.LTrimStr( edtavDelete_Enabled, 5, 0), !bGXsfl_45_Refreshing);
         }
 
     }

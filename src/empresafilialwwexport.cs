@@ -174,7 +174,7 @@ namespace GeneXus.Programs {
 			// "EmpresaFilialWWExport-4821.xlsx". Str pads to 8 characters, so Trim removes the
 			// leading spaces.
 			AV16Random = (int)(NumberUtil.Random( )*10000);
-			AV12Filename = "EmpresaFilialWWExport-" + StringUtil.Trim( StringUtil.Str( (decimal)(AV16Random), 8, 0)) + ".xlsx";
+			AV12Filename = "EmpresaFilialWWExport-" + StringUtil.Trim( StringUtil.Str( AV16Random, 8, 0)) + ".xlsx";
 			// Open errors are not thrown. They show up in ErrCode, which S121 checks next.
 			AV11ExcelDocument.Open(AV12Filename);
 			/* Execute user subroutine: 'CHECK ERRORS' */
@@ -197,7 +197,7 @@ namespace GeneXus.Programs {
 				// the short temp, which is why the row is read back before the value is written
 				// one column to the right.
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn), "Filter") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV19FilterFullText;
 			}
 			// An exact selection (_Sel) takes precedence over the typed partial text, and only one
@@ -206,7 +206,7 @@ namespace GeneXus.Programs {
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn), "Filial Cod") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV35TFEmpresaFilialCod_Sel;
 			}
 			else
@@ -215,7 +215,7 @@ namespace GeneXus.Programs {
 				{
 					GXt_int2 = (short)(AV14CellRow);
 					new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn), "Filial Cod") ;
-					AV14CellRow = (int)(GXt_int2);
+					AV14CellRow = GXt_int2;
 					AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV34TFEmpresaFilialCod;
 				}
 			}
@@ -225,7 +225,7 @@ namespace GeneXus.Programs {
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn), "Empresa") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV53i = 1;
 				AV58GXV1 = 1;
 				while ( AV58GXV1 <= AV37TFEmpresaEmpresa_Sels.Count )
@@ -242,15 +242,15 @@ namespace GeneXus.Programs {
 						AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text + ", ";
 					}
 					AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text + gxdomainempresa.getDescription(context,AV38TFEmpresaEmpresa_Sel);
-					AV53i = (long)(AV53i+1);
-					AV58GXV1 = (int)(AV58GXV1+1);
+					AV53i = AV53i+1;
+					AV58GXV1 = AV58GXV1+1;
 				}
 			}
 			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV40TFEmpresaFilialNome_Sel)) )
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn), "Filial Nome") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV40TFEmpresaFilialNome_Sel;
 			}
 			else
@@ -259,7 +259,7 @@ namespace GeneXus.Programs {
 				{
 					GXt_int2 = (short)(AV14CellRow);
 					new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn), "Filial Nome") ;
-					AV14CellRow = (int)(GXt_int2);
+					AV14CellRow = GXt_int2;
 					AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV39TFEmpresaFilialNome;
 				}
 			}
@@ -267,7 +267,7 @@ namespace GeneXus.Programs {
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn), "Cidade") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV42TFEmpresaFilialCidade_Sel;
 			}
 			else
@@ -276,7 +276,7 @@ namespace GeneXus.Programs {
 				{
 					GXt_int2 = (short)(AV14CellRow);
 					new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn), "Cidade") ;
-					AV14CellRow = (int)(GXt_int2);
+					AV14CellRow = GXt_int2;
 					AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV41TFEmpresaFilialCidade;
 				}
 			}
@@ -284,7 +284,7 @@ namespace GeneXus.Programs {
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn), "Filial Url") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV44TFEmpresaFilialUrl_Sel;
 			}
 			else
@@ -293,7 +293,7 @@ namespace GeneXus.Programs {
 				{
 					GXt_int2 = (short)(AV14CellRow);
 					new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn), "Filial Url") ;
-					AV14CellRow = (int)(GXt_int2);
+					AV14CellRow = GXt_int2;
 					AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV43TFEmpresaFilialUrl;
 				}
 			}
@@ -301,7 +301,7 @@ namespace GeneXus.Programs {
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn), "Filial Host") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV46TFEmpresaFilialHost_Sel;
 			}
 			else
@@ -310,7 +310,7 @@ namespace GeneXus.Programs {
 				{
 					GXt_int2 = (short)(AV14CellRow);
 					new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn), "Filial Host") ;
-					AV14CellRow = (int)(GXt_int2);
+					AV14CellRow = GXt_int2;
 					AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV45TFEmpresaFilialHost;
 				}
 			}
@@ -324,20 +324,20 @@ namespace GeneXus.Programs {
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn), "Filia Port") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				// Ports are written as numbers rather than text, so the spreadsheet treats them
 				// numerically.
-				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Number = (double)(AV47TFEmpresaFiliaPort);
+				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Number = AV47TFEmpresaFiliaPort;
 				GXt_int2 = (short)(AV14CellRow-1);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn+2), "Até") ;
-				AV14CellRow = (int)(GXt_int2);
-				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+3, 1, 1).Number = (double)(AV48TFEmpresaFiliaPort_To);
+				AV14CellRow = GXt_int2;
+				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+3, 1, 1).Number = AV48TFEmpresaFiliaPort_To;
 			}
 			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV50TFEmpresaFilialBaseUrl_Sel)) )
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn), "Base Url") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV50TFEmpresaFilialBaseUrl_Sel;
 			}
 			else
@@ -346,7 +346,7 @@ namespace GeneXus.Programs {
 				{
 					GXt_int2 = (short)(AV14CellRow);
 					new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn), "Base Url") ;
-					AV14CellRow = (int)(GXt_int2);
+					AV14CellRow = GXt_int2;
 					AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV49TFEmpresaFilialBaseUrl;
 				}
 			}
@@ -354,7 +354,7 @@ namespace GeneXus.Programs {
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn), "Filial Telegram") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV52TFEmpresaFilialTelegram_Sel;
 			}
 			else
@@ -363,13 +363,13 @@ namespace GeneXus.Programs {
 				{
 					GXt_int2 = (short)(AV14CellRow);
 					new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn), "Filial Telegram") ;
-					AV14CellRow = (int)(GXt_int2);
+					AV14CellRow = GXt_int2;
 					AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV51TFEmpresaFilialTelegram;
 				}
 			}
 			// This skips one blank row after the filter block, and the header row is written at
 			// the new AV14CellRow. With no filters set, the header lands on row 3.
-			AV14CellRow = (int)(AV14CellRow+2);
+			AV14CellRow = AV14CellRow+2;
 		}
 
 		protected void S141( )
@@ -395,7 +395,7 @@ namespace GeneXus.Programs {
 			// data loop in S161 must use the same visibility test so the two rows line up.
 			while ( AV59GXV2 <= AV24ColumnsSelector.gxTpr_Columns.Count )
 			{
-				AV54ColumnsSelector_Column = ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(AV59GXV2));
+				AV54ColumnsSelector_Column = AV24ColumnsSelector.gxTpr_Columns.Item(AV59GXV2);
 				if ( AV54ColumnsSelector_Column.gxTpr_Isvisible )
 				{
 					// The header shows the display name when one is set, and the internal column
@@ -405,9 +405,9 @@ namespace GeneXus.Programs {
 					// Header cells are bold and use color index 11, which sets them apart from
 					// data rows.
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Color = 11;
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				AV59GXV2 = (int)(AV59GXV2+1);
+				AV59GXV2 = AV59GXV2+1;
 			}
 		}
 
@@ -512,7 +512,7 @@ namespace GeneXus.Programs {
 				A22EmpresaEmpresa = P00642_A22EmpresaEmpresa[0];
 				// The row advances before writing, so the first data row sits directly under the
 				// header row.
-				AV14CellRow = (int)(AV14CellRow+1);
+				AV14CellRow = AV14CellRow+1;
 				/* Execute user subroutine: 'DO DATA LINE' */
 				S172 ();
 				// If the hook subroutine asks to stop, the cursor is closed before returning, so
@@ -530,53 +530,53 @@ namespace GeneXus.Programs {
 				// Data columns are picked by fixed position 1 to 9, which must match the order the
 				// columns are added in S151. A selector restored from the session or from saved
 				// state must keep that order, or values land under the wrong header.
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(1)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(1).gxTpr_Isvisible )
 				{
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = A3EmpresaFilialCod;
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(2)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(2).gxTpr_Isvisible )
 				{
 					// The stored code is written out as its domain description, the same text the
 					// Empresa filter line uses.
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = gxdomainempresa.getDescription(context,A22EmpresaEmpresa);
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(3)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(3).gxTpr_Isvisible )
 				{
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = A21EmpresaFilialNome;
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(4)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(4).gxTpr_Isvisible )
 				{
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = A30EmpresaFilialCidade;
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(5)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(5).gxTpr_Isvisible )
 				{
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = A29EmpresaFilialUrl;
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(6)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(6).gxTpr_Isvisible )
 				{
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = A26EmpresaFilialHost;
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(7)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(7).gxTpr_Isvisible )
 				{
 					// The port value is written as a number, to match the numeric filter cells.
-					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Number = (double)(A27EmpresaFiliaPort);
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Number = A27EmpresaFiliaPort;
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(8)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(8).gxTpr_Isvisible )
 				{
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = A28EmpresaFilialBaseUrl;
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(9)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(9).gxTpr_Isvisible )
 				{
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = A31EmpresaFilialTelegram;
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
 				/* Execute user subroutine: 'ADITIONAL CELL LOGIC' */
 				S182 ();
@@ -677,7 +677,7 @@ namespace GeneXus.Programs {
 			// value.
 			while ( AV79GXV3 <= AV22GridState.gxTpr_Filtervalues.Count )
 			{
-				AV23GridStateFilterValue = ((GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue)AV22GridState.gxTpr_Filtervalues.Item(AV79GXV3));
+				AV23GridStateFilterValue = AV22GridState.gxTpr_Filtervalues.Item(AV79GXV3);
 				if ( StringUtil.StrCmp(AV23GridStateFilterValue.gxTpr_Name, "FILTERFULLTEXT") == 0 )
 				{
 					AV19FilterFullText = AV23GridStateFilterValue.gxTpr_Value;
@@ -752,7 +752,7 @@ namespace GeneXus.Programs {
 				{
 					AV52TFEmpresaFilialTelegram_Sel = AV23GridStateFilterValue.gxTpr_Value;
 				}
-				AV79GXV3 = (int)(AV79GXV3+1);
+				AV79GXV3 = AV79GXV3+1;
 			}
 		}
 

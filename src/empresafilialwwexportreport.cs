@@ -78,7 +78,7 @@ namespace GeneXus.Programs {
 				"Filia Port", "", "",
 				"Base Url", AV50TFEmpresaFilialBaseUrl_Sel, AV49TFEmpresaFilialBaseUrl,
 				"Filial Telegram", AV52TFEmpresaFilialTelegram_Sel, AV51TFEmpresaFilialTelegram };
-			for ( int i = 0 ; i < GXv_filters.Length ; i = (int)(i+3) )
+			for ( int i = 0 ; i < GXv_filters.Length ; i += 3 )
 			{
 				AV21FilterLabel = GXv_filters[i];
 				AV22FilterValue = (String.IsNullOrEmpty(StringUtil.RTrim( GXv_filters[i+1])) ? GXv_filters[i+2] : GXv_filters[i+1]);
@@ -89,16 +89,16 @@ namespace GeneXus.Programs {
 					while ( AV58GXV1 <= AV37TFEmpresaEmpresa_Sels.Count )
 					{
 						AV22FilterValue = AV22FilterValue + ((AV58GXV1 == 1) ? "" : ", ") + gxdomainempresa.getDescription(context,AV37TFEmpresaEmpresa_Sels.GetNumeric(AV58GXV1));
-						AV58GXV1 = (int)(AV58GXV1+1);
+						AV58GXV1 = AV58GXV1+1;
 					}
 				}
 				if ( StringUtil.StrCmp(AV21FilterLabel, "Filia Port") == 0 )
 				{
 					if ( ! ( (0==AV47TFEmpresaFiliaPort) && (0==AV48TFEmpresaFiliaPort_To) ) )
 					{
-						AV22FilterValue = StringUtil.LTrimStr( (decimal)(AV47TFEmpresaFiliaPort), 5, 0);
+						AV22FilterValue = StringUtil.LTrimStr( AV47TFEmpresaFiliaPort, 5, 0);
 						getPrinter().GxDrawText("Até", AV15Left+200, AV14Line, 95, true);
-						getPrinter().GxDrawText(StringUtil.LTrimStr( (decimal)(AV48TFEmpresaFiliaPort_To), 5, 0), AV15Left+300, AV14Line, 0, false);
+						getPrinter().GxDrawText(StringUtil.LTrimStr( AV48TFEmpresaFiliaPort_To, 5, 0), AV15Left+300, AV14Line, 0, false);
 					}
 				}
 				if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV22FilterValue)) )
@@ -140,13 +140,13 @@ namespace GeneXus.Programs {
 			AV59GXV2 = 1;
 			while ( AV59GXV2 <= AV24ColumnsSelector.gxTpr_Columns.Count )
 			{
-				AV54ColumnsSelector_Column = ((SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(AV59GXV2));
+				AV54ColumnsSelector_Column = AV24ColumnsSelector.gxTpr_Columns.Item(AV59GXV2);
 				if ( AV54ColumnsSelector_Column.gxTpr_Isvisible )
 				{
 					getPrinter().GxDrawText(context.GetMessage( (String.IsNullOrEmpty(StringUtil.RTrim( AV54ColumnsSelector_Column.gxTpr_Displayname)) ? AV54ColumnsSelector_Column.gxTpr_Columnname : AV54ColumnsSelector_Column.gxTpr_Displayname), ""), AV23CellX, AV14Line, AV30ColumnWidths[AV59GXV2-1]-5, true);
 					AV23CellX = AV23CellX+AV30ColumnWidths[AV59GXV2-1];
 				}
-				AV59GXV2 = (int)(AV59GXV2+1);
+				AV59GXV2 = AV59GXV2+1;
 			}
 			getPrinter().GxDrawLine(AV15Left, AV14Line+4, AV23CellX, AV14Line+4);
 			AV14Line = AV14Line+16;
@@ -211,17 +211,17 @@ namespace GeneXus.Programs {
 					S142 ();
 				}
 				// The cells in the columns' positions 1 to 9, the visible ones packed from the left.
-				string[] GXv_cells = new string[] {A3EmpresaFilialCod, gxdomainempresa.getDescription(context,A22EmpresaEmpresa), A21EmpresaFilialNome, A30EmpresaFilialCidade, A29EmpresaFilialUrl, A26EmpresaFilialHost, StringUtil.LTrimStr( (decimal)(A27EmpresaFiliaPort), 5, 0), A28EmpresaFilialBaseUrl, A31EmpresaFilialTelegram};
+				string[] GXv_cells = new string[] {A3EmpresaFilialCod, gxdomainempresa.getDescription(context,A22EmpresaEmpresa), A21EmpresaFilialNome, A30EmpresaFilialCidade, A29EmpresaFilialUrl, A26EmpresaFilialHost, StringUtil.LTrimStr( A27EmpresaFiliaPort, 5, 0), A28EmpresaFilialBaseUrl, A31EmpresaFilialTelegram};
 				AV23CellX = AV15Left;
 				AV59GXV2 = 1;
 				while ( AV59GXV2 <= 9 )
 				{
-					if ( ((SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(AV59GXV2)).gxTpr_Isvisible )
+					if ( AV24ColumnsSelector.gxTpr_Columns.Item(AV59GXV2).gxTpr_Isvisible )
 					{
 						getPrinter().GxDrawText(GXv_cells[AV59GXV2-1], AV23CellX, AV14Line, AV30ColumnWidths[AV59GXV2-1]-5, false);
 						AV23CellX = AV23CellX+AV30ColumnWidths[AV59GXV2-1];
 					}
-					AV59GXV2 = (int)(AV59GXV2+1);
+					AV59GXV2 = AV59GXV2+1;
 				}
 				AV14Line = AV14Line+14;
 				pr_default.readNext(0);
@@ -248,7 +248,7 @@ namespace GeneXus.Programs {
 			AV79GXV3 = 1;
 			while ( AV79GXV3 <= AV22GridState.gxTpr_Filtervalues.Count )
 			{
-				AV23GridStateFilterValue = ((SdtWWPGridState_FilterValue)AV22GridState.gxTpr_Filtervalues.Item(AV79GXV3));
+				AV23GridStateFilterValue = AV22GridState.gxTpr_Filtervalues.Item(AV79GXV3);
 				switch ( AV23GridStateFilterValue.gxTpr_Name )
 				{
 					case "FILTERFULLTEXT" : AV19FilterFullText = AV23GridStateFilterValue.gxTpr_Value; break;
@@ -272,7 +272,7 @@ namespace GeneXus.Programs {
 					case "TFEMPRESAFILIALTELEGRAM" : AV51TFEmpresaFilialTelegram = AV23GridStateFilterValue.gxTpr_Value; break;
 					case "TFEMPRESAFILIALTELEGRAM_SEL" : AV52TFEmpresaFilialTelegram_Sel = AV23GridStateFilterValue.gxTpr_Value; break;
 				}
-				AV79GXV3 = (int)(AV79GXV3+1);
+				AV79GXV3 = AV79GXV3+1;
 			}
 		}
 
