@@ -175,9 +175,7 @@ namespace GeneXus.Programs
          // Receives the single row count that drives the pagination bar.
          H001X3_AGRID_nRecordCount = new long[1] ;
          AV91sdtSessao = new SdtsdtSessao(context);
-         GXt_SdtsdtSessao1 = new SdtsdtSessao(context);
          AV8HTTPRequest = new GxHttpRequest( context);
-         GXt_SdtDVB_SDTDropDownOptionsTitleSettingsIcons2 = new SdtDVB_SDTDropDownOptionsTitleSettingsIcons(context);
          AV6WWPContext = new SdtWWPContext(context);
          // The page implements IRequiresSessionState, so a session is available to keep state
          // between requests.
@@ -189,15 +187,7 @@ namespace GeneXus.Programs
          AV18ErrorMessage = "";
          AV26UserCustomValue = "";
          AV32ColumnsSelectorAux = new SdtWWPColumnsSelector(context);
-         GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item4 = new GXBaseCollection<SdtDVB_SDTDropDownOptionsData_Item>( context, "Item", "");
          AV12GridStateFilterValue = new SdtWWPGridState_FilterValue(context);
-         GXt_char10 = "";
-         GXt_char9 = "";
-         GXt_char8 = "";
-         GXt_char7 = "";
-         GXt_char6 = "";
-         GXt_char5 = "";
-         GXt_char3 = "";
          AV9TrnContext = new SdtWWPTransactionContext(context);
          ucDdo_managefilters = new GXUserControl();
          Ddo_managefilters_Caption = "";

@@ -77,9 +77,7 @@ namespace GeneXus.Programs {
       protected void E191X2( )
       {
          /* Start Routine */
-         GXt_SdtsdtSessao1 = AV91sdtSessao;
-         new getsessaoweb(context ).execute( out  GXt_SdtsdtSessao1) ;
-         AV91sdtSessao = GXt_SdtsdtSessao1;
+         new getsessaoweb(context ).execute( out  AV91sdtSessao) ;
          new GeneXus.Programs.wwpbaseobjects.loadwwpcontext(context ).execute( out  AV6WWPContext) ;
          subGrid_Rows = 10;
          Gridpaginationbar_Rowsperpageselectedvalue = subGrid_Rows;
@@ -110,9 +108,7 @@ namespace GeneXus.Programs {
          S142 ();
          /* Execute user subroutine: 'INITIALIZECOLUMNSELECTOR' */
          S132 ();
-         GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item4 = AV43ManageFiltersData;
-         new GeneXus.Programs.wwpbaseobjects.loadmanagefiltersstate(context ).execute( "EmpresaFilialWWFilters", out  GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item4) ;
-         AV43ManageFiltersData = GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item4;
+         new GeneXus.Programs.wwpbaseobjects.loadmanagefiltersstate(context ).execute( "EmpresaFilialWWFilters", out  AV43ManageFiltersData) ;
          AV83GridCurrentPage = subGrid_fnc_Currentpage( );
          AV84GridPageCount = subGrid_fnc_Pagecount( );
       }
@@ -231,9 +227,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXt_char5 = AV40ManageFiltersXml;
-            new GeneXus.Programs.wwpbaseobjects.getfilterbyname(context ).execute( "EmpresaFilialWWFilters", Ddo_managefilters_Activeeventkey, out  GXt_char5) ;
-            AV40ManageFiltersXml = GXt_char5;
+            new GeneXus.Programs.wwpbaseobjects.getfilterbyname(context ).execute( "EmpresaFilialWWFilters", Ddo_managefilters_Activeeventkey, out  AV40ManageFiltersXml) ;
             if ( String.IsNullOrEmpty(StringUtil.RTrim( AV40ManageFiltersXml)) )
             {
                GX_msglist.addItem("O filtro selecionado não existe mais.");
@@ -358,9 +352,7 @@ namespace GeneXus.Programs {
          {
             new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV31ColumnsSelector, GXv_title, true) ;
          }
-         GXt_char3 = AV26UserCustomValue;
-         new GeneXus.Programs.wwpbaseobjects.loadcolumnsselectorstate(context ).execute( "EmpresaFilialWWColumnsSelector", out  GXt_char3) ;
-         AV26UserCustomValue = GXt_char3;
+         new GeneXus.Programs.wwpbaseobjects.loadcolumnsselectorstate(context ).execute( "EmpresaFilialWWColumnsSelector", out  AV26UserCustomValue) ;
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV26UserCustomValue)) )
          {
             AV32ColumnsSelectorAux.FromXml(AV26UserCustomValue, null, "WWPColumnsSelector", "PelneTra");
@@ -654,7 +646,6 @@ namespace GeneXus.Programs {
       private string AV62TFEmpresaFilialUrl, AV63TFEmpresaFilialUrl_Sel, AV66TFEmpresaFilialHost, AV67TFEmpresaFilialHost_Sel ;
       private string AV74TFEmpresaFilialBaseUrl, AV75TFEmpresaFilialBaseUrl_Sel, AV78TFEmpresaFilialTelegram, AV79TFEmpresaFilialTelegram_Sel ;
       private string AV94Pgmname, AV85Update, AV87Delete, AV19ColumnsSelectorXML, AV40ManageFiltersXml, AV17ExcelFilename, AV18ErrorMessage, AV26UserCustomValue ;
-      private string GXt_char3, GXt_char5, GXt_char6, GXt_char7, GXt_char8, GXt_char9, GXt_char10 ;
       private string AV95Empresafilialwwds_1_filterfulltext, AV96Empresafilialwwds_2_tfempresafilialcod, AV97Empresafilialwwds_3_tfempresafilialcod_sel ;
       private string AV99Empresafilialwwds_5_tfempresafilialnome, AV100Empresafilialwwds_6_tfempresafilialnome_sel, AV101Empresafilialwwds_7_tfempresafilialcidade ;
       private string AV102Empresafilialwwds_8_tfempresafilialcidade_sel, AV103Empresafilialwwds_9_tfempresafilialurl, AV104Empresafilialwwds_10_tfempresafilialurl_sel ;
@@ -680,14 +671,14 @@ namespace GeneXus.Programs {
       private short[] H001X2_A22EmpresaEmpresa ;
       private long[] H001X3_AGRID_nRecordCount ;
       private GxSimpleCollection<short> AV51TFEmpresaEmpresa_Sels, AV98Empresafilialwwds_4_tfempresaempresa_sels ;
-      private GXBaseCollection<SdtDVB_SDTDropDownOptionsData_Item> AV43ManageFiltersData, GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item4 ;
-      private SdtDVB_SDTDropDownOptionsTitleSettingsIcons AV81DDO_TitleSettingsIcons, GXt_SdtDVB_SDTDropDownOptionsTitleSettingsIcons2 ;
+      private GXBaseCollection<SdtDVB_SDTDropDownOptionsData_Item> AV43ManageFiltersData ;
+      private SdtDVB_SDTDropDownOptionsTitleSettingsIcons AV81DDO_TitleSettingsIcons ;
       private SdtWWPGridState AV11GridState ;
       private SdtWWPGridState_FilterValue AV12GridStateFilterValue ;
       private SdtWWPColumnsSelector AV31ColumnsSelector, AV32ColumnsSelectorAux ;
       private SdtWWPContext AV6WWPContext ;
       private SdtWWPTransactionContext AV9TrnContext ;
-      private SdtsdtSessao AV91sdtSessao, GXt_SdtsdtSessao1 ;
+      private SdtsdtSessao AV91sdtSessao ;
       private GxHttpRequest AV8HTTPRequest ;
       private IGxSession AV38Session ;
       private msglist BackMsgLst, LclMsgLst ;

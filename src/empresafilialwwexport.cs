@@ -167,9 +167,7 @@ namespace GeneXus.Programs {
 		protected void S111( )
 		{
 			/* 'LOADCONTEXT' Routine */
-			GXt_SdtsdtSessao1 = AV55sdtSessao;
-			new getsessaoweb(context ).execute( out  GXt_SdtsdtSessao1) ;
-			AV55sdtSessao = GXt_SdtsdtSessao1;
+			new getsessaoweb(context ).execute( out  AV55sdtSessao) ;
 			// The random value runs 0 to 9999 and only varies the name, for example
 			// "EmpresaFilialWWExport-4821.xlsx". Str pads to 8 characters, so Trim removes the
 			// leading spaces.
@@ -640,9 +638,7 @@ namespace GeneXus.Programs {
 			new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV24ColumnsSelector, "Filia Port", true) ;
 			new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV24ColumnsSelector, "Base Url", true) ;
 			new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV24ColumnsSelector, "Filial Telegram", true) ;
-			GXt_char3 = AV27UserCustomValue;
-			new GeneXus.Programs.wwpbaseobjects.loadcolumnsselectorstate(context ).execute( "EmpresaFilialWWColumnsSelector", out  GXt_char3) ;
-			AV27UserCustomValue = GXt_char3;
+			new GeneXus.Programs.wwpbaseobjects.loadcolumnsselectorstate(context ).execute( "EmpresaFilialWWColumnsSelector", out  AV27UserCustomValue) ;
 			// With no saved layout, all nine default columns stay visible.
 			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV27UserCustomValue)) )
 			{
@@ -798,7 +794,6 @@ namespace GeneXus.Programs {
 		{
 			AV9WWPContext = new GeneXus.Programs.wwpbaseobjects.SdtWWPContext(context);
 			AV55sdtSessao = new SdtsdtSessao(context);
-			GXt_SdtsdtSessao1 = new SdtsdtSessao(context);
 			AV11ExcelDocument = new GeneXus.Office.ExcelDocumentI();
 			AV19FilterFullText = "";
 			AV35TFEmpresaFilialCod_Sel = "";
@@ -862,7 +857,6 @@ namespace GeneXus.Programs {
 			P00642_A3EmpresaFilialCod = new string[] {""} ;
 			P00642_A22EmpresaEmpresa = new short[1] ;
 			AV27UserCustomValue = "";
-			GXt_char3 = "";
 			AV25ColumnsSelectorAux = new GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector(context);
 			AV22GridState = new GeneXus.Programs.wwpbaseobjects.SdtWWPGridState(context);
 			AV23GridStateFilterValue = new GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue(context);
@@ -928,7 +922,6 @@ namespace GeneXus.Programs {
 		private string A30EmpresaFilialCidade ;
 		private string A28EmpresaFilialBaseUrl ;
 		private string A31EmpresaFilialTelegram ;
-		private string GXt_char3 ;
 		private bool returnInSub ;
 		private bool AV18OrderedDsc ;
 		private string AV26ColumnsSelectorXML ;
@@ -975,7 +968,6 @@ namespace GeneXus.Programs {
 		private GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector AV25ColumnsSelectorAux ;
 		private GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column AV54ColumnsSelector_Column ;
 		private SdtsdtSessao AV55sdtSessao ;
-		private SdtsdtSessao GXt_SdtsdtSessao1 ;
 	}
 
 }
