@@ -519,7 +519,7 @@ namespace GeneXus.Programs {
             context.WriteHtmlText( "<table id=\""+subGrid_Internalname+"\" class=\"Grid\"><tr><th></th><th></th>") ;
             int[] GXv_visible = new int[] {edtEmpresaFilialCod_Visible, cmbEmpresaEmpresa.Visible, edtEmpresaFilialNome_Visible, edtEmpresaFilialCidade_Visible, edtEmpresaFilialUrl_Visible, edtEmpresaFilialHost_Visible, edtEmpresaFiliaPort_Visible, edtEmpresaFilialBaseUrl_Visible, edtEmpresaFilialTelegram_Visible};
             string[] GXv_titles = Ddo_grid_Caption.Split('|');
-            for ( int i = 0 ; i < 9 ; i++ )
+            for ( int i = 0 ; i < GXv_visible.Length ; i++ )
             {
                context.WriteHtmlText( "<th style=\""+((GXv_visible[i]==0) ? "display:none;" : "")+"\">"+GXv_titles[i]+"</th>") ;
             }

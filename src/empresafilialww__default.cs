@@ -64,7 +64,7 @@ namespace GeneXus.Programs {
             string[] cols = {"EmpresaFilialCod", "EmpresaEmpresa", "EmpresaFilialNome", "EmpresaFilialCidade", "EmpresaFilialUrl", "EmpresaFilialHost", "EmpresaFiliaPort", "EmpresaFilialBaseUrl", "EmpresaFilialTelegram"};
             short nOrder = Convert.ToInt16(dc[28]);
             string sDir = ((bool)dc[29] ? " DESC" : "");
-            scmdbuf += " ORDER BY " + ((nOrder >= 1 && nOrder <= 9) ? cols[nOrder-1] + sDir + ", " : "") + "EmpresaFilialCod" + ((nOrder == 1) ? sDir : "");
+            scmdbuf += " ORDER BY " + ((nOrder >= 1 && nOrder <= cols.Length) ? cols[nOrder-1] + sDir + ", " : "") + "EmpresaFilialCod" + ((nOrder == 1) ? sDir : "");
          }
          return new Object[] {scmdbuf, GXv_int, GXv_extra} ;
       }

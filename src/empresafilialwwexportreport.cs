@@ -214,7 +214,7 @@ namespace GeneXus.Programs {
 				string[] GXv_cells = new string[] {A3EmpresaFilialCod, gxdomainempresa.getDescription(context,A22EmpresaEmpresa), A21EmpresaFilialNome, A30EmpresaFilialCidade, A29EmpresaFilialUrl, A26EmpresaFilialHost, StringUtil.LTrimStr( A27EmpresaFiliaPort, 5, 0), A28EmpresaFilialBaseUrl, A31EmpresaFilialTelegram};
 				AV23CellX = AV15Left;
 				AV59GXV2 = 1;
-				while ( AV59GXV2 <= 9 )
+				while ( AV59GXV2 <= GXv_cells.Length )
 				{
 					if ( AV24ColumnsSelector.gxTpr_Columns.Item(AV59GXV2).gxTpr_Isvisible )
 					{
