@@ -82,18 +82,8 @@ namespace GeneXus.Programs {
                                                  }
             });
             // The full-text pattern is the trimmed text plus one trailing '%'. For example, "rio "
-            // becomes "rio%". The execute call below passes this value eleven times, so each of
-            // these eleven identical assignments lines up with one of those positions.
-            lV95Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV95Empresafilialwwds_1_filterfulltext), "%", "");
-            lV95Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV95Empresafilialwwds_1_filterfulltext), "%", "");
-            lV95Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV95Empresafilialwwds_1_filterfulltext), "%", "");
-            lV95Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV95Empresafilialwwds_1_filterfulltext), "%", "");
-            lV95Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV95Empresafilialwwds_1_filterfulltext), "%", "");
-            lV95Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV95Empresafilialwwds_1_filterfulltext), "%", "");
-            lV95Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV95Empresafilialwwds_1_filterfulltext), "%", "");
-            lV95Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV95Empresafilialwwds_1_filterfulltext), "%", "");
-            lV95Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV95Empresafilialwwds_1_filterfulltext), "%", "");
-            lV95Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV95Empresafilialwwds_1_filterfulltext), "%", "");
+            // becomes "rio%". The execute call below passes this value eleven times, once for each
+            // place the cursor searches.
             lV95Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV95Empresafilialwwds_1_filterfulltext), "%", "");
             // Pads the code filter with '%' up to 10 characters, so the LIKE matches any code that
             // starts with the typed text. For example, "ab" becomes "ab%%%%%%%%". Name, city, base

@@ -472,16 +472,6 @@ namespace GeneXus.Programs {
 			// The full-text value gets a trailing "%" wildcard and is passed 11 times in the
 			// execute call below, one parameter per place the cursor uses it.
 			lV61Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV61Empresafilialwwds_1_filterfulltext), "%", "");
-			lV61Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV61Empresafilialwwds_1_filterfulltext), "%", "");
-			lV61Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV61Empresafilialwwds_1_filterfulltext), "%", "");
-			lV61Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV61Empresafilialwwds_1_filterfulltext), "%", "");
-			lV61Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV61Empresafilialwwds_1_filterfulltext), "%", "");
-			lV61Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV61Empresafilialwwds_1_filterfulltext), "%", "");
-			lV61Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV61Empresafilialwwds_1_filterfulltext), "%", "");
-			lV61Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV61Empresafilialwwds_1_filterfulltext), "%", "");
-			lV61Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV61Empresafilialwwds_1_filterfulltext), "%", "");
-			lV61Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV61Empresafilialwwds_1_filterfulltext), "%", "");
-			lV61Empresafilialwwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV61Empresafilialwwds_1_filterfulltext), "%", "");
 			// Padding with "%" up to the field width lets a LIKE match on a fixed-width column.
 			// For example, "AB" for the 10-character code becomes "AB%%%%%%%%".
 			lV62Empresafilialwwds_2_tfempresafilialcod = StringUtil.PadR( StringUtil.RTrim( AV62Empresafilialwwds_2_tfempresafilialcod), 10, "%");
