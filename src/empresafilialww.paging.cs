@@ -114,7 +114,7 @@ namespace GeneXus.Programs {
             // divide by this value, so that case reaches every paging method below.
             if ( subGrid_Rows > 0 )
             {
-                return subGrid_Rows*1 ;
+                return subGrid_Rows ;
             }
             else
             {

@@ -155,7 +155,7 @@ namespace GeneXus.Programs {
 			if ( returnInSub )
 			{
 				cleanup();
-				if (returnInSub) return;
+				return;
 			}
 			cleanup();
 		}
@@ -315,10 +315,7 @@ namespace GeneXus.Programs {
 			// The port range is printed when either bound is nonzero. "From" goes next to the
 			// label, and "Até" with the upper bound goes two and three columns to the right, on the
 			// same row (the writer moves one row on, so it starts one row back).
-			if ( (0==AV47TFEmpresaFiliaPort) && (0==AV48TFEmpresaFiliaPort_To) )
-			{
-			}
-			else
+			if ( ! ( (0==AV47TFEmpresaFiliaPort) && (0==AV48TFEmpresaFiliaPort_To) ) )
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument, true, ref  GXt_int2, (short)(AV15FirstColumn), "Filia Port") ;
@@ -508,8 +505,7 @@ namespace GeneXus.Programs {
 				if ( returnInSub )
 				{
 					pr_default.close(0);
-					returnInSub = true;
-					if (true) return;
+					return;
 				}
 				// The count restarts for each row, so the visible cells of every row are packed
 				// from AV15FirstColumn with no gaps. The same rule applies to the header row in
@@ -571,8 +567,7 @@ namespace GeneXus.Programs {
 				if ( returnInSub )
 				{
 					pr_default.close(0);
-					returnInSub = true;
-					if (true) return;
+					return;
 				}
 				pr_default.readNext(0);
 			}
@@ -607,7 +602,7 @@ namespace GeneXus.Programs {
 				AV13ErrorMessage = AV11ExcelDocument.ErrDescription;
 				AV11ExcelDocument.Close();
 				returnInSub = true;
-				if (true) return;
+				return;
 			}
 		}
 
