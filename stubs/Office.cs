@@ -36,12 +36,12 @@ namespace GeneXus.Office
 
    public class ExcelCells
    {
-      IXLCell c;
-      public ExcelCells(IXLCell c) { this.c = c; }
-      public string Text { get { return c.GetString(); } set { c.SetValue(value ?? ""); c.DataType = XLDataType.Text; } }
-      public double Number { get { return c.GetDouble(); } set { c.SetValue(value); } }
-      public int Bold { get { return c.Style.Font.Bold ? 1 : 0; } set { c.Style.Font.Bold = value != 0; } }
+      IXLCell cell;
+      public ExcelCells(IXLCell cell) { this.cell = cell; }
+      public string Text { get { return cell.GetString(); } set { cell.SetValue(value ?? ""); cell.DataType = XLDataType.Text; } }
+      public double Number { get { return cell.GetDouble(); } set { cell.SetValue(value); } }
+      public int Bold { get { return cell.Style.Font.Bold ? 1 : 0; } set { cell.Style.Font.Bold = value != 0; } }
       // An Excel colour index (1 black, 2 white, 3 red, ..., 11 dark green, ...).
-      public int Color { get { return 0; } set { c.Style.Font.FontColor = XLColor.FromIndex(value - 1 + 8); } }
+      public int Color { get { return 0; } set { cell.Style.Font.FontColor = XLColor.FromIndex(value - 1 + 8); } }
    }
 }

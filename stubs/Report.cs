@@ -38,7 +38,7 @@ namespace GeneXus.Procedure
       IGxContext context; PdfDocument doc = new PdfDocument(); XGraphics gfx;
       public double PageWidth = 842, PageHeight = 595;
       public GxPdfPrinter(IGxContext context) { this.context = context; }
-      XGraphics G()
+      XGraphics Graphics()
       {
          if (gfx == null)
          {
@@ -53,12 +53,12 @@ namespace GeneXus.Procedure
       {
          var font = new XFont("DejaVu Sans", 9, bold ? XFontStyleEx.Bold : XFontStyleEx.Regular, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
          text = text ?? "";
-         while (width > 0 && text.Length > 0 && G().MeasureString(text, font).Width > width) text = text.Substring(0, text.Length - 1);
-         G().DrawString(text, font, XBrushes.Black, x, y);
+         while (width > 0 && text.Length > 0 && Graphics().MeasureString(text, font).Width > width) text = text.Substring(0, text.Length - 1);
+         Graphics().DrawString(text, font, XBrushes.Black, x, y);
       }
-      public void GxDrawLine(double x1, double y1, double x2, double y2) { G().DrawLine(XPens.Gray, x1, y1, x2, y2); }
+      public void GxDrawLine(double x1, double y1, double x2, double y2) { Graphics().DrawLine(XPens.Gray, x1, y1, x2, y2); }
       // The next drawing starts a new page.
-      public void GxEndPage() { G().Dispose(); gfx = null; }
+      public void GxEndPage() { Graphics().Dispose(); gfx = null; }
       // Writes the PDF (one page at least) to the response.
       public void GxEndDocument()
       {

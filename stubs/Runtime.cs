@@ -101,17 +101,17 @@ namespace GeneXus.Http
 
    public class GxWebSession : IGxSession
    {
-      System.Web.SessionState.HttpSessionState s;
-      public GxWebSession(System.Web.SessionState.HttpSessionState s) { this.s = s; }
-      public string Get(string key) { return (s[key] as string) ?? ""; }
-      public void Set(string key, string value) { s[key] = value; }
+      System.Web.SessionState.HttpSessionState session;
+      public GxWebSession(System.Web.SessionState.HttpSessionState session) { this.session = session; }
+      public string Get(string key) { return (session[key] as string) ?? ""; }
+      public void Set(string key, string value) { session[key] = value; }
    }
 
    public class GxMemorySession : IGxSession
    {
-      Dictionary<string, string> d = new Dictionary<string, string>();
-      public string Get(string key) { lock (d) return d.TryGetValue(key, out var v) ? v : ""; }
-      public void Set(string key, string value) { lock (d) d[key] = value; }
+      Dictionary<string, string> values = new Dictionary<string, string>();
+      public string Get(string key) { lock (values) return values.TryGetValue(key, out var v) ? v : ""; }
+      public void Set(string key, string value) { lock (values) values[key] = value; }
    }
 }
 

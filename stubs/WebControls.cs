@@ -63,14 +63,14 @@ namespace GeneXus.WebControls
 
    public class GXUserControl
    {
-      Dictionary<string, string> p = new Dictionary<string, string>();
-      public void SetProperty(string name, object value) { p[name] = Convert.ToString(value is bool b ? (b ? "true" : "false") : value); }
+      Dictionary<string, string> props = new Dictionary<string, string>();
+      public void SetProperty(string name, object value) { props[name] = Convert.ToString(value is bool b ? (b ? "true" : "false") : value); }
       // The new-window opener opens its Target when this request called it.
       public void OpenWindow() { SetProperty("Open", "true"); }
-      string P(string name) { return p.TryGetValue(name, out var v) ? v : ""; }
-      static string H(string s) { return HttpUtility.HtmlAttributeEncode(s); }
+      string Prop(string name) { return props.TryGetValue(name, out var v) ? v : ""; }
+      static string Attr(string s) { return HttpUtility.HtmlAttributeEncode(s); }
       static string Js(string s) { return HttpUtility.JavaScriptStringEncode(s); }
-      static string Btn(string label, string ev, string fields) { return "<button type=\"button\" onclick=\"gx('" + ev + "',{" + H(fields) + "})\">" + HttpUtility.HtmlEncode(label) + "</button> "; }
+      static string Btn(string label, string ev, string fields) { return "<button type=\"button\" onclick=\"gx('" + ev + "',{" + Attr(fields) + "})\">" + HttpUtility.HtmlEncode(label) + "</button> "; }
 
       public void Render(IGxContext context, string type, string name, string container)
       {
@@ -78,18 +78,18 @@ namespace GeneXus.WebControls
          switch (type)
          {
             case "panel":
-               sb.Append("<h2>" + HttpUtility.HtmlEncode(P("Title")) + "</h2>");
+               sb.Append("<h2>" + HttpUtility.HtmlEncode(Prop("Title")) + "</h2>");
                break;
             case "pagination":
             {
                string ev = name + ".CHANGEPAGE", fld = name + "_SelectedPage:";
-               int cur = int.Parse("0" + P("CurrentPage")), count = int.Parse("0" + P("PageCount"));
+               int cur = int.Parse("0" + Prop("CurrentPage")), count = int.Parse("0" + Prop("PageCount"));
                sb.Append(Btn("Primeira", ev, fld + "'First'") + Btn("Anterior", ev, fld + "'Previous'"));
                for (int i = 1; i <= count; i++) sb.Append(i == cur ? "<b>" + i + "</b> " : Btn(i.ToString(), ev, fld + "'" + i + "'"));
                sb.Append(Btn("Próxima", ev, fld + "'Next'") + Btn("Última", ev, fld + "'Last'"));
                sb.Append("<select onchange=\"gx('" + name + ".CHANGEROWSPERPAGE',{" + name + "_RowsPerPageSelectedValue:this.value})\">");
-               foreach (string n in P("RowsPerPageOptions").Split(','))
-                  sb.Append("<option" + (n == P("RowsPerPageSelectedValue") ? " selected" : "") + ">" + n + "</option>");
+               foreach (string n in Prop("RowsPerPageOptions").Split(','))
+                  sb.Append("<option" + (n == Prop("RowsPerPageSelectedValue") ? " selected" : "") + ">" + n + "</option>");
                sb.Append("</select>");
                break;
             }
@@ -98,21 +98,21 @@ namespace GeneXus.WebControls
                break;
             case "columnsselector":
             {
-               var sel = JToken.Parse(P("ColumnsSelectorValues") == "" ? "{}" : P("ColumnsSelectorValues"));
-               sb.Append("<span>" + HttpUtility.HtmlEncode(P("Caption")) + ":</span>");
+               var sel = JToken.Parse(Prop("ColumnsSelectorValues") == "" ? "{}" : Prop("ColumnsSelectorValues"));
+               sb.Append("<span>" + HttpUtility.HtmlEncode(Prop("Caption")) + ":</span>");
                foreach (var c in (sel["Columns"] as JArray) ?? new JArray())
-                  sb.Append(" <label><input type=\"checkbox\" class=\"gxcol\"" + ((bool)c["Isvisible"] ? " checked" : "") + " onchange=\"var s=" + H(sel.ToString(Newtonsoft.Json.Formatting.None))
+                  sb.Append(" <label><input type=\"checkbox\" class=\"gxcol\"" + ((bool)c["Isvisible"] ? " checked" : "") + " onchange=\"var s=" + Attr(sel.ToString(Newtonsoft.Json.Formatting.None))
                      + ";var b=document.querySelectorAll('#" + name + " .gxcol');for(var i=0;i<b.length;i++)s.Columns[i].Isvisible=b[i].checked;gx('" + name + ".ONCOLUMNSCHANGED',{" + name + "_ColumnsSelectorValues:JSON.stringify(s)})\">"
                      + HttpUtility.HtmlEncode((string)c["Displayname"] != "" ? (string)c["Displayname"] : (string)c["Columnname"]) + "</label>");
                break;
             }
             case "managefilters":
-               foreach (var o in (JToken.Parse(P("DropDownOptionsData") == "" ? "[]" : P("DropDownOptionsData")) as JArray) ?? new JArray())
+               foreach (var o in (JToken.Parse(Prop("DropDownOptionsData") == "" ? "[]" : Prop("DropDownOptionsData")) as JArray) ?? new JArray())
                   sb.Append(Btn((string)o["Title"], name + ".ONOPTIONCLICKED", name + "_ActiveEventKey:'" + Js((string)o["Eventkey"]) + "'"));
                break;
             case "innewwindow":
-               if (P("Open") == "true")
-                  sb.Append("<a href=\"" + H(P("Target")) + "\" target=\"_blank\">" + HttpUtility.HtmlEncode(P("Target")) + "</a><script>window.open('" + Js(P("Target")) + "','_blank','width=" + P("Width") + ",height=" + P("Height") + "')</script>");
+               if (Prop("Open") == "true")
+                  sb.Append("<a href=\"" + Attr(Prop("Target")) + "\" target=\"_blank\">" + HttpUtility.HtmlEncode(Prop("Target")) + "</a><script>window.open('" + Js(Prop("Target")) + "','_blank','width=" + Prop("Width") + ",height=" + Prop("Height") + "')</script>");
                break;
          }
          context.WriteHtmlText(sb.Append("</div>").ToString());
@@ -122,11 +122,11 @@ namespace GeneXus.WebControls
       // titles, filter types and current values) sort up or down and a filter form.
       void RenderDropDowns(StringBuilder sb, string name)
       {
-         string[] ids = P("ColumnIds").Split('|'), titles = P("ColumnsTitles").Split('|'), types = P("DataListType").Split('|'),
-            text = P("FilteredText_set").Split('|'), to = P("FilteredTextTo_set").Split('|'), sel = P("SelectedValue_set").Split('|'),
-            fixedv = P("DataListFixedValues").Split('|'), filterType = P("FilterType").Split('|');
+         string[] ids = Prop("ColumnIds").Split('|'), titles = Prop("ColumnsTitles").Split('|'), types = Prop("DataListType").Split('|'),
+            text = Prop("FilteredText_set").Split('|'), to = Prop("FilteredTextTo_set").Split('|'), sel = Prop("SelectedValue_set").Split('|'),
+            fixedv = Prop("DataListFixedValues").Split('|'), filterType = Prop("FilterType").Split('|');
          string ev = name + ".ONOPTIONCLICKED";
-         sb.Append("<span>" + HttpUtility.HtmlEncode(P("SortedStatus")) + "</span><table><tr>");
+         sb.Append("<span>" + HttpUtility.HtmlEncode(Prop("SortedStatus")) + "</span><table><tr>");
          for (int i = 0; i < ids.Length; i++)
          {
             string[] id = ids[i].Split(':'); if (id.Length < 2) continue;
@@ -147,16 +147,16 @@ namespace GeneXus.WebControls
             }
             else
             {
-               sb.Append("<input id=\"" + f + "\" size=\"8\" value=\"" + H(At(text, i)) + "\">");
+               sb.Append("<input id=\"" + f + "\" size=\"8\" value=\"" + Attr(At(text, i)) + "\">");
                get = name + "_FilteredText_get:document.getElementById('" + f + "').value";
                if (At(filterType, i) == "Numeric")
                {
-                  sb.Append(" até <input id=\"" + f + "t\" size=\"8\" value=\"" + H(At(to, i)) + "\">");
+                  sb.Append(" até <input id=\"" + f + "t\" size=\"8\" value=\"" + Attr(At(to, i)) + "\">");
                   get += "," + name + "_FilteredTextTo_get:document.getElementById('" + f + "t').value";
                }
                else
                {
-                  sb.Append(" = <input id=\"" + f + "s\" size=\"8\" value=\"" + H(At(sel, i)) + "\">");
+                  sb.Append(" = <input id=\"" + f + "s\" size=\"8\" value=\"" + Attr(At(sel, i)) + "\">");
                   get += "," + name + "_SelectedValue_get:document.getElementById('" + f + "s').value";
                }
             }
