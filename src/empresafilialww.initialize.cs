@@ -208,7 +208,6 @@ namespace GeneXus.Programs
                }
             }
          );
-         AV94Pgmname = "EmpresaFilialWW";
          /* GeneXus formulas. */
          AV94Pgmname = "EmpresaFilialWW";
          // Reset the error code so no error from before this page starts can show up during its
